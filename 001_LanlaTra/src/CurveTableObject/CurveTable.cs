@@ -1063,7 +1063,7 @@ namespace CurveTableObject {
             y = graphPnl.PointToClient(Cursor.Position).Y;
             // The pixel margin and span use integer division before the decimal divide.
             x = 100 * ((x - (graphPnl.Width * 5 / 110)) / ((graphPnl.Width * 100) / 110));
-            y = 100 - 100 * ((y - (graphPnl.Width * 5 / 110)) / ((graphPnl.Height * 100) / 110));
+            y = 100 - 100 * ((y - (graphPnl.Height * 5 / 110)) / ((graphPnl.Height * 100) / 110));
 
             //Is Valid bool is just basically you mouse is in graphPnl or not
             if (x > -5 && x < 105 && y > -5 && y < 105) {
