@@ -194,82 +194,82 @@ namespace ControllerPort
         /// </summary>
         public Var_u16 Vcal_C1 = new Var_u16("Vcal_C1",
          "Cell 1 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220032,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220032,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C2 = new Var_u16("Vcal_C2",
          "Cell 2 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220034,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220034,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C3 = new Var_u16("Vcal_C3",
          "Cell 3 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220036,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220036,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C4 = new Var_u16("Vcal_C4",
          "Cell 4 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220038,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220038,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C5 = new Var_u16("Vcal_C5",
          "Cell 5 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220040,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220040,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C6 = new Var_u16("Vcal_C6",
          "Cell 6 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220042,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220042,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C7 = new Var_u16("Vcal_C7",
          "Cell 7 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220044,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220044,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Vcal_C8 = new Var_u16("Vcal_C8",
          "Cell 8 voltage gain calibration",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220046,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220046,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C1 = new Var_u16("Voffset_C1",
          "Cell 1 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220048,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220048,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C2 = new Var_u16("Voffset_C2",
          "Cell 2 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220050,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220050,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C3 = new Var_u16("Voffset_C3",
          "Cell 3 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220052,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220052,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C4 = new Var_u16("Voffset_C4",
          "Cell 4 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220054,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220054,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C5 = new Var_u16("Voffset_C5",
          "Cell 5 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220056,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220056,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C6 = new Var_u16("Voffset_C6",
          "Cell 6 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220058,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220058,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C7 = new Var_u16("Voffset_C7",
          "Cell 7 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220060,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220060,
         0, 65535, 1.0, 0, "N/A");
 
         public Var_u16 Voffset_C8 = new Var_u16("Voffset_C8",
          "Cell 8 zero volt offset compensation",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134220062,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134220062,
         0, 65535, 1.0, 0, "N/A");
 
         #endregion
@@ -279,12 +279,12 @@ namespace ControllerPort
         /// </summary>
         public Var_int32 PrgmRev = new Var_int32("PrgmRev", 
         "Main program revision", 
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134283248,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134283248,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "N/A");
 
         public Var_int16 PrgmVer = new Var_int16("PrgmVer", 
         "Main program version", 
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.FLASH, 134283252,
+        MachineType.CM, VarAccess.READ, MemoryType.FLASH, 134283252,
         (short)Int16.MinValue, (short)Int16.MaxValue, 1.0, 0, "N/A");
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace ControllerPort
         /// </summary>
         internal Var_u8 RunMode = new Var_u8("RunMode",
          "Selects whether RAM variables should be updated by FLASH. = 0x00 for don't update (CAL mode)",
-         MachineType.CM, VarAccess.READWRITE, VarsPort.MemoryType.RAM, (uint)0x20004ffa,
+         MachineType.CM, VarAccess.READWRITE, MemoryType.RAM, (uint)0x20004ffa,
          (byte)0, (byte)0xFF, 1.0, 0, "");
 
 
@@ -312,7 +312,7 @@ namespace ControllerPort
             "Cell_Overvoltage",
             "Bad_Vars"
         },
-         MachineType.CM, VarAccess.READ, 5, VarsPort.MemoryType.RAM, 0x20004000);
+         MachineType.CM, VarAccess.READ, 5, MemoryType.RAM, 0x20004000);
 
         /// <summary>
         /// Holds one 16-bit word per flag, in the same order as ERRORS, starting at 0x20004030.
@@ -327,12 +327,12 @@ namespace ControllerPort
             "Cell_Overvoltage",
             "Bad_Vars"
         },
-        MachineType.CM, VarAccess.READ, 5, VarsPort.MemoryType.RAM, 536887344,
+        MachineType.CM, VarAccess.READ, 5, MemoryType.RAM, 536887344,
         0, 65535, 1.0, 0, "ms");
 
         public Var_u16 Bad_Vars_Code = new Var_u16("Bad_Vars_Code",
         "Code for what triggered a Bad Var",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536887440,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887440,
         0, 65535, 1.0, 0, "N/A");
 
 
@@ -343,7 +343,7 @@ namespace ControllerPort
         public Var_u16 ADC_Cell_Values = new Var_u16("ADC_Cell_Values",
         "ADC values for the Cells",
         null,
-        MachineType.CM, VarAccess.READ, 8, VarsPort.MemoryType.RAM, 536887552,
+        MachineType.CM, VarAccess.READ, 8, MemoryType.RAM, 536887552,
         0, 65535, 1.0, 0, "N/A");
 
         /// <summary>
@@ -352,7 +352,7 @@ namespace ControllerPort
         /// </summary>
         public Var_u16 ADC_Pack_Temp = new Var_u16("ADC_Pack_Temp",
         "ADC value for the Battery Pack temperature",
-         MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536887568,
+         MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887568,
         0, 65535, 0.05, 6782, "N/A");
 
 
@@ -361,7 +361,7 @@ namespace ControllerPort
         /// </summary>
         public Var_u16 ADC_Busbar_Temp = new Var_u16("ADC_Busbar_Temp",
          "ADC value for the Busbar temperature",
-         MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536887570,
+         MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887570,
          0, 65535, 0.032, 2105, "N/A");
 
 
@@ -372,7 +372,7 @@ namespace ControllerPort
         public Var_int16 Cell_Voltages = new Var_int16("Cell_Voltages",
          "Voltages of the Cells",
          null,
-         MachineType.CM, VarAccess.READ, 8, VarsPort.MemoryType.RAM, 536887808,
+         MachineType.CM, VarAccess.READ, 8, MemoryType.RAM, 536887808,
          Int16.MinValue, Int16.MaxValue, 0.001, 0, "V");
 
         /// <summary>
@@ -382,14 +382,14 @@ namespace ControllerPort
         public Var_Bool Cell_Load_Status = new Var_Bool("Cell_Load_Status",
          "Status of the Load Regulators",
          null,
-         MachineType.CM, VarAccess.READ, 8, VarsPort.MemoryType.RAM, 536887824);
+         MachineType.CM, VarAccess.READ, 8, MemoryType.RAM, 536887824);
 
         /// <summary>
         /// Tenths of a degree. For example, a raw value of 253 reads as 25.3 °C.
         /// </summary>
         public Var_int16 Pack_Temp = new Var_int16("Pack_Temp",
          "Battery Pack Temperature",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536887832,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887832,
         32767, 32767, 0.1, 0, "°C");
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace ControllerPort
         /// </summary>
         public Var_int16 Busbar_Temp = new Var_int16("Busbar_Temp",
          "Busbar Temperature",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536887834,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887834,
         Int16.MinValue, Int16.MaxValue, 0.1, 0, "°C");
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace ControllerPort
         internal Var_int16 Cell_Voltages_Load_On = new Var_int16("Cell_Voltages_Load_On",
          "Voltages of cells when some loads are on. This will cause false data due to load current flow",
          null,
-         MachineType.CM, VarAccess.READ, 8, VarsPort.MemoryType.RAM, 536887840,
+         MachineType.CM, VarAccess.READ, 8, MemoryType.RAM, 536887840,
          Int16.MinValue, Int16.MaxValue, 0.001, 0, "V");
 
         #endregion
@@ -419,45 +419,45 @@ namespace ControllerPort
         /// </summary>
         internal Var_int32 Telsalor_Trap0 = new Var_int32("Telsalor_Trap0",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889296,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889296,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
         internal Var_int32 Telsalor_Trap1 = new Var_int32("Telsalor_Trap1",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889300,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889300,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
         internal Var_int32 Telsalor_Trap2 = new Var_int32("Telsalor_Trap2",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889304,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889304,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
         internal Var_int32 Telsalor_Trap3 = new Var_int32("Telsalor_Trap3",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889308,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889308,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
         internal Var_int32 Telsalor_Trap4 = new Var_int32("Telsalor_Trap4",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889312,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889312,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
 
         internal Var_int32 Telsalor_Trap5 = new Var_int32("Telsalor_Trap5",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889316,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889316,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
 
         internal Var_int32 Telsalor_Trap6 = new Var_int32("Telsalor_Trap6",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889320,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889320,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
 
         internal Var_int32 Telsalor_Trap7 = new Var_int32("Telsalor_Trap7",
         "",
-        MachineType.CM, VarAccess.READ, VarsPort.MemoryType.RAM, 536889324,
+        MachineType.CM, VarAccess.READ, MemoryType.RAM, 536889324,
         Int32.MinValue, Int32.MaxValue, 1.0, 0, "");
 
 

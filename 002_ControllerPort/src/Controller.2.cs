@@ -73,7 +73,7 @@ namespace ControllerPort
 						if (!IsRequested)
 							continue;
 
-						if (Var.Memory != VarMemory.NONVOLATILE)
+						if (Var.Memory != MemoryType.FLASH)
 							continue;
 
 						if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE || Var.Name == "Throttle_Type" || Var.Name == "HPD")
@@ -108,7 +108,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -163,7 +163,7 @@ namespace ControllerPort
 						if (!IsRequested)
 							continue;
 
-						if (Var.Memory != VarMemory.NONVOLATILE)
+						if (Var.Memory != MemoryType.FLASH)
 							continue;
 
 						if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE || Var.Name == "Throttle_Type" || Var.Name == "HPD")
@@ -199,7 +199,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -255,7 +255,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -290,7 +290,7 @@ namespace ControllerPort
 								if (!IsRequested)
 									continue;
 
-								if (Var.Memory != VarMemory.NONVOLATILE)
+								if (Var.Memory != MemoryType.FLASH)
 									continue;
 
 								if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -344,7 +344,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -379,7 +379,7 @@ namespace ControllerPort
 								if (!IsRequested)
 									continue;
 
-								if (Var.Memory != VarMemory.NONVOLATILE)
+								if (Var.Memory != MemoryType.FLASH)
 									continue;
 
 								if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -433,7 +433,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -468,7 +468,7 @@ namespace ControllerPort
 								if (!IsRequested)
 									continue;
 
-								if (Var.Memory != VarMemory.NONVOLATILE)
+								if (Var.Memory != MemoryType.FLASH)
 									continue;
 
 								if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -523,7 +523,7 @@ namespace ControllerPort
 						if (!IsRequested)
 							continue;
 
-						if (Var.Memory != VarMemory.NONVOLATILE)
+						if (Var.Memory != MemoryType.FLASH)
 							continue;
 
 						if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)
@@ -558,7 +558,7 @@ namespace ControllerPort
 							if (!IsRequested)
 								continue;
 
-							if (Var.Memory != VarMemory.NONVOLATILE)
+							if (Var.Memory != MemoryType.FLASH)
 								continue;
 
 							if (Var.Properties == VarAccess.WRITEONLY || Var.Properties == VarAccess.READWRITE)

@@ -123,14 +123,17 @@ namespace USBLogger
 
         public static void Medium(int DeviceNum, string Msg)
         {
+            Log(DeviceNum, Verbosity.Medium, Msg);
         }
 
         public static void High(int DeviceNum, string Msg)
         {
+            Log(DeviceNum, Verbosity.High, Msg);
         }
 
         public static void Data(int DeviceNum, string Msg)
         {
+            Log(DeviceNum, Verbosity.Data, Msg);
         }
 
 

@@ -5,6 +5,6 @@ namespace USBLogger
     /// <summary>
     /// Levels rise in declaration order, so None is zero and the default.
     /// </summary>
-    public enum Verbosity { None, Low, Medium };
+    public enum Verbosity { None, Low, Medium, High, Data };
     
 }
