@@ -1,8 +1,11 @@
 using System;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+
+[assembly: InternalsVisibleTo("LanlaTra.Tests")]
 
 namespace ControllerPort
 {
