@@ -94,9 +94,13 @@ namespace ControllerPort
         }
 
         /// <summary>
-        /// Memory map of a machine type: RAM bounds, page size, page count, flash bounds, and the
-        /// pages and address ranges of the settings, the start-up switch, the bootloader and the
-        /// main program. Pages are numbered from the start of flash.
+        /// Memory map of a machine type (pages numbered from the start of flash):
+        /// Item1/Item2 RAM bounds, Item3 page size, Item4 page count, Item5/Item6 flash bounds,
+        /// Item7 identity page; Rest.Item1 factory settings page, Rest.Item2 user settings page,
+        /// Rest.Item3 start-up switch address, Rest.Item4 its page, Rest.Item5/Item6 unused (0),
+        /// Rest.Item7 first bootloader page; Rest.Rest.Item1 last bootloader page,
+        /// Rest.Rest.Item2/Item3 bootloader bounds, Rest.Rest.Item4/Item5 first and last program
+        /// page, Rest.Rest.Item6/Item7 program bounds.
         /// </summary>
         internal Tuple<uint, uint, uint, uint, uint, uint, uint, Tuple<uint, uint, uint, uint, uint, uint, uint, Tuple<uint, uint, uint, uint, uint, uint, uint>>> GetMemoryLocations(MachineType type, string model, BMS_Device BMSDevice)
         {

@@ -4,11 +4,12 @@ using System.Threading;
 using ControllerPort;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace LanlaTra.Tests
 {
     // The library through the device stand-in: a simulated controller on a pseudo-terminal.
+    // Tests that use the simulated controller or ControllerForm.Controllers share this collection,
+    // so they do not run at the same time.
+    [Collection("Simulated controller")]
     public class ControllerPortTests : IDisposable
     {
         static object Call(Controller c, string name, params object[] args)
