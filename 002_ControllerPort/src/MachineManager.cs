@@ -4,7 +4,7 @@ using USBLogger;
 namespace ControllerPort {
     public enum MemoryType { FLASH, RAM };
     public enum VarType { BOOL, BYTE, SBYTE, UINT16, INT16, UINT32, INT32, STRING };
-    public enum VarAccess { READ, WRITEONLY, READWRITE };
+    public enum VarAccess { READ, WRITE, READWRITE, WRITEONLY = WRITE };
     public enum MachineType { NONE, ALL, SPM, XCT, BMS, BMS2, CM, DISP, BLE }
     /// <summary>
     /// Leading underscores are needed because C# identifiers cannot begin with a digit.
