@@ -347,7 +347,7 @@ namespace LanlaTra
             {
 
                 //Get response
-                response = (System.Net.HttpWebResponse)((System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://vendor.example/toolkit_version/")).GetResponse();
+                response = (System.Net.HttpWebResponse)((System.Net.HttpWebRequest)System.Net.WebRequest.Create(Properties.Settings.Default.UpdateServer + "toolkit_version/")).GetResponse();
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     //Format reader
@@ -539,7 +539,7 @@ namespace LanlaTra
             {
 
                 //Get response
-                response = (System.Net.HttpWebResponse)((System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://vendor.example/toolkit_news/")).GetResponse();
+                response = (System.Net.HttpWebResponse)((System.Net.HttpWebRequest)System.Net.WebRequest.Create(Properties.Settings.Default.UpdateServer + "toolkit_news/")).GetResponse();
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     //Format reader

@@ -165,5 +165,17 @@ namespace LanlaTra.Properties {
                 this["WindowLocY"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://vendor.example/")]
+        public string UpdateServer {
+            get {
+                return ((string)(this["UpdateServer"]));
+            }
+            set {
+                this["UpdateServer"] = value;
+            }
+        }
     }
 }
