@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ControllerPort;
 using Microsoft.Win32;
-using OutputConsole;
 
 namespace LanlaTra {
     public partial class LanlaTra : ControllerForm{
@@ -645,13 +644,13 @@ namespace LanlaTra {
 
         #region Logs_Tab
 
-        private void Mon_LogTelsalorTrap8PlusCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrap8PlusCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
-        private void Mon_LogTelsalorTrap16PlusCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrap16PlusCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
-        private void Mon_LogTelsalorTrapCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrapCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
         /// <summary>
