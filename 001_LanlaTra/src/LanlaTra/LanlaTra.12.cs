@@ -36,10 +36,6 @@ namespace LanlaTra
         private System.Windows.Forms.Button Abs_SetValuesBtn;
         private Set_Slider ABS_HPDSldr;
 
-        // Variable to handle the threads for different functions.
-        // It allows the program to not hang while waiting for feedback on longer commands.
-        private Thread[] t;
-
         // Procedure to read the Throttle settings in and display them
         private bool AbsThrot_Refresh()
         {

@@ -105,7 +105,7 @@ namespace LanlaTra
 								Controllers[num].SpmVars.I_Table_Data
 							))
 							{
-                                _ = Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
+                                Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
                                 return false;
                             }
                             data = (byte)Controllers[num].SpmVars.Throttle_Type.Value;
@@ -131,7 +131,7 @@ namespace LanlaTra
 								Controllers[num].SpmVars.F_I_Table_Data
 							))
 							{
-                                _ = Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
+                                Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
                                 return false;
                             }
                             data = (byte)Controllers[num].SpmVars.F_Throttle_Type.Value;
@@ -145,7 +145,7 @@ namespace LanlaTra
 						}
 						else
 						{
-                            _ = Status(num, RESULT.FAIL, "Cannot Read Throttle Settings. Controller Has no settings.");
+                            Status(num, RESULT.FAIL, "Cannot Read Throttle Settings. Controller Has no settings.");
                             return false;
                         }
                     }
@@ -192,7 +192,7 @@ namespace LanlaTra
 								Controllers[num].XctVars.I_Table_Data
 							))
 							{
-                                _ = Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
+                                Status(num, RESULT.FAIL, "Failed to Read Throttle Settings");
                                 return false;
                             }
                             data = (byte)Controllers[num].XctVars.Throttle_Type.Value;

@@ -6,7 +6,7 @@ using LanlaTra.Properties;
 
 namespace LanlaTra
 {
-   public class LanlaTra : ControllerForm
+   public partial class LanlaTra : ControllerForm
    {
        /// <summary>
        /// Rebuilds the tabs and the info panel for the controller selected by ControllerNum. With

@@ -12,7 +12,7 @@ namespace LanlaTra
         /// Flattens the groups into one array, in order, and skips null groups. Returns null when
         /// the input is null or every group is empty, never a zero-length array.
         /// </summary>
-        private Vars[] CombineVars(Vars[][] varArray)
+        private Vars[] CombineVars(params Vars[][] varArray)
         {
             Vars[] vars;
             int length = 0;

@@ -3,8 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using ControllerPort;
-using ControllerPort.PsocBootloaderHost;
-using ControllerPort.StateParameters;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace LanlaTra

@@ -7,7 +7,6 @@ using System.Threading;                                         // Using Timer
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;          // Using Charts
 
-using USBPort;
 using ControllerPort;
 #endregion
 

@@ -7,6 +7,10 @@ namespace LanlaTra
     public partial class LanlaTra : ControllerPort.ControllerForm
     {
         public static bool InstallerDownloadComplete = false;
+        /// <summary>
+        /// Path of the downloaded installer; Program starts it when the program exits.
+        /// </summary>
+        public static string InstallerFile;
         private static Timer AbsThrotTimer = new Timer();
         // Placeholder key material; supply the real values at build time.
         private static byte[] EncKey_BmsLog = new byte[24];
@@ -306,6 +310,12 @@ namespace LanlaTra
         public delegate int GUI_Tc_GetSelectedIndexCallback(TabControl Tc);
         public delegate TabPage GUI_Tc_GetSelectedTabCallback(TabControl Tc);
         public delegate bool GUI_Tc_InsertTabAfterCallback(TabControl Tc, TabPage afterTab, TabPage newTab);
+        public delegate bool GUI_Tc_InsertTabBeforeCallback(TabControl Tc, TabPage beforeTab, TabPage newTab);
+        public delegate void GUI_Tc_InsertTabCallback(TabControl Tc, TabPage Tab, int Index);
+        public delegate void GUI_Tc_RemoveTabCallback(TabControl Tc, TabPage Tab);
+        public delegate void GUI_Tt_SetTooltipCallback(ToolTip Tt, Control control, string caption);
+        public delegate void GUI_UpdateCallback();
+        public delegate void GUI_UpdateConnectedCallback();
 
         /// <summary>
         /// Maps the selected timing radio button to a timer interval in milliseconds: continuous is

@@ -9,8 +9,6 @@ using System.IO;
 using ControllerPort;
 using System.Threading;
 using System.Diagnostics;
-using AssemblyManipulator;
-using CustomControls;
 using LanlaTra.Properties;
 
 namespace LanlaTra
@@ -530,11 +528,59 @@ namespace LanlaTra
     private void EngFV_RightBtn_Click(object sender, EventArgs e) { }
     private void EngFV_SaveBtn_Click(object sender, EventArgs e) { }
     private void EngFV_TextTb_KeyDown(object sender, KeyEventArgs e) { }
+    private void EngErase_EraseAddressBtn_Click(object sender, EventArgs e) { }
+    private void EngErase_ErasePageBtn_Click(object sender, EventArgs e) { }
+    private void EngFIELDS_DownBtn_Click(object sender, EventArgs e) { }
+    private void EngFIELDS_UpBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_AddMapBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_BrowseDestFolderBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_BrowseSourceFileBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_EditorTv_AfterSelect(object sender, TreeViewEventArgs e) { }
+    private void EngFields_EditorTv_DragDrop(object sender, DragEventArgs e) { }
+    private void EngFields_EditorTv_DragOver(object sender, DragEventArgs e) { }
+    private void EngFields_RemoveMapBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_SaveBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_SetBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_VersionsTb_TextChanged(object sender, EventArgs e) { }
+    private void EngFlags_ClearFlagsBtn_Click(object sender, EventArgs e) { }
+    private void EngFlags_GetFlagsBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_AddHexBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_BrowseDestFileBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_BrowseSourceFileBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_DownBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_EditorTv_AfterSelect(object sender, TreeViewEventArgs e) { }
+    private void EngPrgm_EditorTv_DragDrop(object sender, DragEventArgs e) { }
+    private void EngPrgm_EditorTv_DragOver(object sender, DragEventArgs e) { }
+    private void EngPrgm_RefreshBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_RemoveHexBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_SaveBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_SetBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_UpBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_VersionsTb_TextChanged(object sender, EventArgs e) { }
+    private void EngProtection_GetReadBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_GetWriteBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_SetReadBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_SetWriteBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_ClearInputBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_ClearOutputBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_DecimalHex_CheckedChanged(object sender, EventArgs e) { }
+    private void EngUSB_InputRtb_KeyDown(object sender, KeyEventArgs e) { }
+    private void EngUSB_InputRtb_KeyPress(object sender, KeyPressEventArgs e) { }
+    private void EngUSB_InputRtb_SelectionChanged(object sender, EventArgs e) { }
+    private void EngUSB_SendBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_Test_Mode_Cb_CheckedChanged(object sender, EventArgs e) { }
+    private void TbHexOnly_TextChanged(object sender, EventArgs e) { }
+    private void TbNumOnly_TextChanged(object sender, EventArgs e) { }
+    private void TblHexOnly_CellValueChanged(object sender, DataGridViewCellEventArgs e) { }
 
     #region Engineering Read/Write
     private void EngRW_ReadBtn_Click(object sender, EventArgs e)
     {
     }
+    private void EngRW_CopyBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_ReadtoFileBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_WriteBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_WriteFromFileBtn_Click(object sender, EventArgs e) { }
     #endregion
 
     #endregion

@@ -11,6 +11,23 @@ namespace LanlaTra
     {
         #region Common Functions
 
+        void Set_SetBtn_Click(object sender, EventArgs e)
+        {
+            if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
+            {
+                GUI_SetText(statusLbl, "No controller connected");
+                return;
+            }
+            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            {
+                t[ControllerNum] = new Thread(Set_Set);
+                t[ControllerNum].Start();
+            }
+            else
+            {
+                GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
+            }
+        }
         void Set_RefreshBtn_Click(object sender, EventArgs e)
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)

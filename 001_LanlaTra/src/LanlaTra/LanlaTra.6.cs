@@ -9,9 +9,8 @@ using System.Security.Permissions;
 using System.Net.Sockets;
 using System.Data.OleDb;
 using ControllerPort;
-using FentedorEnums;
 
-[assembly: IsolatedStorageFilePermission(SecurityAction.RequestMinimum, UnrestrictedUserIsolatedStorage = true )]
+[assembly: IsolatedStorageFilePermission(SecurityAction.RequestMinimum, Unrestricted = true )]
 #if DEBUG
 [assembly: FileIOPermission(SecurityAction.RequestMinimum, Unrestricted = true)]
 #else

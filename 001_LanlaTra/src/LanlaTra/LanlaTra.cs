@@ -617,6 +617,56 @@ namespace LanlaTra
 
 
 
+        Options options;
+        Revert revert;
+        ToolTip BootRevTt;
+        string newsPb_Url;
+        System.Net.WebClient updateDownloaderWc;
+
+        // Threads apart from the per-controller slots in t: log file reading, update and news
+        // checks.
+        Thread readFile;
+        Thread CheckForUpdatesT;
+        Thread CheckForNewsT;
+
+        // Countdown in ms of the status message (see StatusTimer).
+        int StatusTime;
+
+        // The BMS2 data log shown on the Data Log tab and the file it came from (null when read
+        // from the controller).
+        ControllerPort.Controller.BMS2_Log Current_BMS2_Log;
+        string Current_BMS2_FileName;
+
+        // Monitor and throttle timer state.
+        int MonitorControllerNum;
+        int ThrottleControllerNum;
+        int TimerInt = 100;
+        bool Mon_Running;
+        bool Throt_Running;
+        bool Mon_Start_Ran;
+        bool Mon_IsUSB;
+        bool ReadingNow;
+        bool NewMonitorFile;
+        bool UseThrottlePointer;
+        bool SPM_User1_Input_Analog;
+        short XCT_UserInput_State;
+        int[] ThrottleTable_Vals;
+        bool CapBatterySpike;
+        DateTime CapBatterySpikeTime;
+        ushort Mon_Total_Cells;
+        ushort Mon_Cell_RegV;
+        ushort Mon_Cell_UV;
+        ushort Mon_Cell_DeadV;
+        byte Mon_CM_Expected;
+
+        /// <summary>
+        /// Progress bar values for Status: ERRORS leaves the bar as it is.
+        /// </summary>
+        static class RUNGROUP
+        {
+            public const int ERRORS = -1;
+        }
+
         UpdateDialogBox updateDb = new UpdateDialogBox();
 
 
@@ -645,11 +695,12 @@ namespace LanlaTra
         /// -1 means no throttle table has been chosen yet.
         /// </summary>
         int ThrottleTable_Last = -1;
+        int ThrottleTable_SPM = 0;
         int ThrottleTable_SRX = 1;
         int ThrottleTable_XCT = 2;
         /// <summary>
-        /// This holds one table per controller family, and ThrottleTable_SRX (1) and
-        /// ThrottleTable_XCT (2) index into it. Each entry is {code, label}. A null entry marks the
+        /// This holds one table per controller family, and ThrottleTable_SPM (0), ThrottleTable_SRX
+        /// (1) and ThrottleTable_XCT (2) index into it. Each entry is {code, label}. A null entry marks the
         /// break between vehicle-specific throttles and generic ones, so code reading the table
         /// must skip nulls. The same code can appear under several labels, such as "5" and "3" in
         /// the third table, so a code alone does not identify one label.
