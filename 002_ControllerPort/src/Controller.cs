@@ -383,9 +383,7 @@ namespace ControllerPort
                 {
                     if (Bootloader == true)
                     {
-                        // The progress percentage divides by CodeLength, so a file that yields
-                        // only one block (CodeLength 0) throws a division by zero here.
-                        UpdateDelegate(DevNum, RESULT.WORKING, "", (100 * i) / CodeLength);
+                        UpdateDelegate(DevNum, RESULT.WORKING, "", (100 * i) / Math.Max(CodeLength, 1));
                         // A block lying wholly inside the target region is written in full. Blocks
                         // straddling a region edge are clipped, and blocks outside the region are
                         // skipped as PASS, so data for the other region in the same file is never
@@ -414,7 +412,7 @@ namespace ControllerPort
                     }
                     else
                     {
-                        UpdateDelegate(DevNum, RESULT.WORKING, "", (100 * i) / CodeLength);
+                        UpdateDelegate(DevNum, RESULT.WORKING, "", (100 * i) / Math.Max(CodeLength, 1));
                         if ((IntelHexAddress[i] >= Mem.Rest.Rest.Item6) && (IntelHexAddress[i] + IntelHexLength[i] <= Mem.Rest.Rest.Item7 + 1))
                         {
                             // Write it all

@@ -22,7 +22,14 @@ namespace ControllerPort {
         FENTEDOR_DIGITAL,
         PUMP_MODE,
         USB_MODE,
-        ABS_MODE
+        ABS_MODE,
+        // kinds the program tells apart that have no code of their own in the controller
+        Normal,
+        Custom,
+        POT_2_WIRE,
+        ACCEL_EV,
+        ACCEL_HEV,
+        ACCEL_PEDAL
     };
 
     /// <summary>

@@ -220,7 +220,7 @@ namespace LanlaTra
                 ControllerPort.Vars[] vars = (ControllerPort.Vars[])arrayList.ToArray(typeof(ControllerPort.Vars));
                 if (!ControllerPort.ControllerForm.Controllers[controllerNum].WriteVars(vars))
                 {
-                    Status(controllerNum, RESULT.Failed, "Failed to Set Settings to the Controller", -1);
+                    Status(controllerNum, RESULT.FAIL, "Failed to Set Settings to the Controller", -1);
                     GUI_SetBackColor(Set_SetBtn, Color.Red);
                     return;
                 }
@@ -500,12 +500,12 @@ namespace LanlaTra
                 ControllerPort.Vars[] vars = (ControllerPort.Vars[])arrayList.ToArray(typeof(ControllerPort.Vars));
                 if (!ControllerPort.ControllerForm.Controllers[controllerNum].WriteVars(vars))
                 {
-                    Status(controllerNum, RESULT.Failed, "Failed to Set Settings to the Controller", -1);
+                    Status(controllerNum, RESULT.FAIL, "Failed to Set Settings to the Controller", -1);
                     GUI_SetBackColor(Set_SetBtn, Color.Red);
                     return;
                 }
             }
-            else if (ControllerPort.ControllerForm.Controllers[controllerNum].AllVars._Type == ControllerPort.MachineType.BB)
+            else if (ControllerPort.ControllerForm.Controllers[controllerNum].AllVars._Type == ControllerPort.MachineType.BMS)
             {
                 // KSI_Left_On_Time is 0 when disabled and 60 for the one hour choice. If neither
                 // radio button is checked, nothing is written.
@@ -544,12 +544,12 @@ namespace LanlaTra
                         ControllerPort.ControllerForm.Controllers[controllerNum].BmsVars.Restart_Charger_Hours
                     }))
                 {
-                    Status(controllerNum, RESULT.Failed, "Failed to Set Settings to the Controller", -1);
+                    Status(controllerNum, RESULT.FAIL, "Failed to Set Settings to the Controller", -1);
                     GUI_SetBackColor(Set_SetBtn, Color.Red);
                     return;
                 }
             }
-            else if (ControllerPort.ControllerForm.Controllers[controllerNum].AllVars._Type == ControllerPort.MachineType.BB2)
+            else if (ControllerPort.ControllerForm.Controllers[controllerNum].AllVars._Type == ControllerPort.MachineType.BMS2)
             {
                 // BB2 only has the KSI time. The choices and the abort path are the same as for
                 // BB.
@@ -566,7 +566,7 @@ namespace LanlaTra
                 // The BB2 write is a single variable.
                 if (!ControllerPort.ControllerForm.Controllers[controllerNum].WriteVar(ControllerPort.ControllerForm.Controllers[controllerNum].Bms2Vars.KSI_Left_On_Time))
                 {
-                    Status(controllerNum, RESULT.Failed, "Failed to Set Settings to the Controller", -1);
+                    Status(controllerNum, RESULT.FAIL, "Failed to Set Settings to the Controller", -1);
                     GUI_SetBackColor(Set_SetBtn, Color.Red);
                     return;
                 }
@@ -576,7 +576,7 @@ namespace LanlaTra
                 // Any machine type not handled above is reported both in a message box and in the
                 // status line, and nothing is written.
                 TS_MessageBox("Don't have this type yet");
-                Status(controllerNum, RESULT.Failed, "Don't have this type yet", 0);
+                Status(controllerNum, RESULT.FAIL, "Don't have this type yet", 0);
                 GUI_SetBackColor(Set_SetBtn, Color.Red);
                 return;
             }

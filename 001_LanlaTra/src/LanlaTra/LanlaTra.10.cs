@@ -74,7 +74,7 @@ namespace LanlaTra
           GUI_SetVisible(Mon_LogDamonTrap8PlusCb,false);
           GUI_SetVisible(Mon_LogDamonTrap16PlusCb,false);
 
-          if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.SepexSystemPlus)
+          if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.SPM)
           {
             GUI_SetVisible(MonXCT_ErrorGb,false);
             GUI_SetVisible(MonXCT_GaugeGb,false);
@@ -182,7 +182,7 @@ namespace LanlaTra
             GUI_SetLocation(MonSPM_GaugeHPDPnl,  new Point(z, MonSPM_GaugeHPDPnl.Location.Y));
             GUI_SetLocation(MonSPM_GaugeBadVarPnl,  new Point(z, MonSPM_GaugeBadVarPnl.Location.Y));
           }
-          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.TAC48BaseModels)
+          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.XCT)
           {
             GUI_SetVisible(MonSPM_ErrorGb,false);
             GUI_SetVisible(MonSPM_GaugeGb,false);
@@ -252,7 +252,7 @@ namespace LanlaTra
             GUI_SetLocation(MonXCT_GaugeHornPnl,  new Point(y, MonXCT_GaugeHornPnl.Location.Y));
             GUI_SetLocation(MonXCT_GaugeUser3Pnl,  new Point(z, MonXCT_GaugeUser3Pnl.Location.Y));
           }
-          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.BatteryMonitoringSystemPlus)
+          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.BMS)
           {
             GUI_SetVisible(MonSPM_ErrorGb,false);
             GUI_SetVisible(MonSPM_GaugeGb,false);
@@ -297,7 +297,7 @@ namespace LanlaTra
             GUI_SetLocation(MonBMS_GaugeChargerPluggedInPnl,  new Point(z, MonBMS_GaugeChargerPluggedInPnl.Location.Y));
             GUI_SetLocation(MonBMS_GaugeChargerStatusPnl,  new Point(z, MonBMS_GaugeChargerStatusPnl.Location.Y));
           }
-          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.FC48BaseModel)
+          else if (ControllerPort.ControllerForm.Controllers[Num].AllVars._Type == ControllerPort.MachineType.BMS2)
           {
             GUI_SetVisible(MonSPM_ErrorGb,false);
             GUI_SetVisible(MonSPM_GaugeGb,false);

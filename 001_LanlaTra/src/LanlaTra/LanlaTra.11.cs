@@ -647,7 +647,7 @@ namespace LanlaTra
                             GUI_Rbtn_SetChecked(this.SetBMS_RestartCharge6DaysRBtn);
                     }
                     // BMS NMRA Stuff
-                    else if (Controllers[cont_num].AllVars._Type == MachineType.BMS_NMRA)
+                    else if (Controllers[cont_num].AllVars._Type == MachineType.BMS2)
                     {
                         // Disable to store defaults function for BMSs
                         this.Invoke((MethodInvoker)delegate()

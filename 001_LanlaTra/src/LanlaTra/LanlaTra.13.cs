@@ -37,7 +37,7 @@ namespace LanlaTra
 				if (Controllers[num] != null)
 				{
 					// These USB-only types are skipped before any read and count as success.
-					if (Controllers[num].AllVars._Type == MachineType.GenOnlyUSB || Controllers[num].AllVars._Type == MachineType.DCWTUSB)
+					if (Controllers[num].AllVars._Type == MachineType.BMS || Controllers[num].AllVars._Type == MachineType.BMS2)
 						return true;
 					if (!Controllers[num].ReadVars(
 						Controllers[num].AllVars.Fact_GoodSet,
@@ -450,7 +450,7 @@ namespace LanlaTra
 				int num = ControllerNum;
 				if (Controllers[num] != null)
 				{
-					if (Controllers[num].AllVars._Type == MachineType.GenOnlyUSB || Controllers[num].AllVars._Type == MachineType.DCWTUSB)
+					if (Controllers[num].AllVars._Type == MachineType.BMS || Controllers[num].AllVars._Type == MachineType.BMS2)
 						return true;
 					//Read Preliminary Info
 					if (!Controllers[num].ReadVars(

@@ -33,7 +33,7 @@ namespace LanlaTra
                 // check.
                 if (Controllers[cNum].AllVars._PrgmVer == 0 || Controllers[cNum].AllVars._PrgmVer == 200 || ProgramDespiteVersion)
                 {
-                    if (Controllers[cNum].AllVars._Type == MachineType.EV_BMS)
+                    if (Controllers[cNum].AllVars._Type == MachineType.BMS)
                     {
                         // BMS units get a half-second pause before CheckProgram is called.
                         Thread.Sleep(500);
@@ -46,7 +46,7 @@ namespace LanlaTra
                     if (Controllers[cNum].CheckProgram(dataDir, out fBootRev, out fPrgmRev, out cmBootRev, out cmPrgmRev, out dispBootRev, out dispPrgmRev))
                     {
                         bool CM_Update = false;
-                        if (Controllers[cNum].AllVars._Type == MachineType.EV_BMS)
+                        if (Controllers[cNum].AllVars._Type == MachineType.BMS)
                         {
                             // Only modules whose _CM_Status flag is set are compared. One outdated
                             // module is enough to offer the upgrade, so the loop stops at the
@@ -115,7 +115,7 @@ namespace LanlaTra
                 {
                     Controllers[cNum].Set_Program();
                 }
-                if (Controllers?[cNum].AllVars._Type == MachineType.EV_BMS)
+                if (Controllers?[cNum].AllVars._Type == MachineType.BMS)
                 {
                     // Uses a fixed 32 entries of _CM_Status, unlike the loop above, which is sized
                     // by _CMBootRev.Length.
@@ -203,7 +203,7 @@ namespace LanlaTra
                 // Var_GoodSet is 0; factory settings are used only when Var_GoodSet is nonzero and
                 // Fact_GoodSet is 0.
                 Throttle_Types t_Type = Throttle_Types.Normal;
-                if(Controllers[(int)CntrlrNum].AllVars._Type == MachineType.EV_PMAC)
+                if(Controllers[(int)CntrlrNum].AllVars._Type == MachineType.SPM)
                 {
                     if (Controllers[(int)CntrlrNum].ReadVars(Controllers[(int)CntrlrNum].AllVars.Fact_GoodSet, Controllers[(int)CntrlrNum].AllVars.Var_GoodSet, Controllers[(int)CntrlrNum].SpmVars.F_Throttle_Type, Controllers[(int)CntrlrNum].SpmVars.Throttle_Type))
                     {
@@ -217,7 +217,7 @@ namespace LanlaTra
                         }
                     }
                 }
-                else if(Controllers[(int)CntrlrNum].AllVars._Type == MachineType.EV_XCT)
+                else if(Controllers[(int)CntrlrNum].AllVars._Type == MachineType.XCT)
                 {
                     if (Controllers[(int)CntrlrNum].ReadVars(Controllers[(int)CntrlrNum].AllVars.Fact_GoodSet, Controllers[(int)CntrlrNum].AllVars.Var_GoodSet, Controllers[(int)CntrlrNum].XctVars.F_Throttle_Type, Controllers[(int)CntrlrNum].XctVars.Throttle_Type))
                     {
@@ -233,7 +233,7 @@ namespace LanlaTra
                 }
 
                 // Check Linearization
-                if (Controllers[(int)CntrlrNum].AllVars._Type != MachineType.EV_BMS && Controllers[(int)CntrlrNum].AllVars._Type != MachineType.EV_Monitor)
+                if (Controllers[(int)CntrlrNum].AllVars._Type != MachineType.BMS && Controllers[(int)CntrlrNum].AllVars._Type != MachineType.BMS2)
                 {
                     // Writes happen only when the check succeeds and reports a change; the view is
                     // refreshed after the write so it shows the device's values.
@@ -248,7 +248,7 @@ namespace LanlaTra
                 }
 
                 // Check Throttle Setting (IF Applicable)
-                if (Controllers[(int)CntrlrNum].AllVars._Type != MachineType.EV_BMS && Controllers[(int)CntrlrNum].AllVars._Type != MachineType.EV_Monitor)
+                if (Controllers[(int)CntrlrNum].AllVars._Type != MachineType.BMS && Controllers[(int)CntrlrNum].AllVars._Type != MachineType.BMS2)
                 {
                     if (IsDefaultSpeedTorque((int)CntrlrNum, out changeMade, out WriteVars))
                     {

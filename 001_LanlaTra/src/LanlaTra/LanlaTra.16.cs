@@ -611,7 +611,7 @@ namespace LanlaTra
                GUI_SetEnabled(SetXCT_ChargerInterlockGb, Controllers[num].XctVars._HasUser3);
                GUI_SetVisible(MonXCT_GaugeUser3Pnl, Controllers[num].XctVars._HasUser3);
            }
-           else if (Controllers[num].AllVars._Type == MachineType.BMS || Controllers[num].AllVars._Type == MachineType.FLO_SR)
+           else if (Controllers[num].AllVars._Type == MachineType.BMS || Controllers[num].AllVars._Type == MachineType.BMS2)
            {
                if (!GUI_Tc_Contains(MainTc, CntrlrSetTab))
                {

@@ -317,7 +317,7 @@ namespace LanlaTra
             
             // The field view is refreshed only for this machine type, and only when a controller
             // is present in the slot.
-            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == ControllerPort.MachineType.XCT_Field) { Field_Refresh(); }
+            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == ControllerPort.MachineType.XCT) { Field_Refresh(); }
 
             // Restart the monitor and throttle loops so they poll the newly selected controller.
             // Each one restarts only if its tab is the one showing.
@@ -372,7 +372,7 @@ namespace LanlaTra
                     if (!ResetController(TempNum))
                     {
                         TS_MessageBox("Failed to Reset Controller");
-                        Status(TempNum, ControllerPort.RESULT.FAILED, "Failed to Reset Controller", -1);
+                        Status(TempNum, ControllerPort.RESULT.FAIL, "Failed to Reset Controller", -1);
                         return;
                     }
                 }
@@ -381,7 +381,7 @@ namespace LanlaTra
             catch
             {
                 TS_MessageBox("Failed to Reset Controller");
-                Status(TempNum, ControllerPort.RESULT.FAILED, "Failed to Reset Controller", -1);
+                Status(TempNum, ControllerPort.RESULT.FAIL, "Failed to Reset Controller", -1);
             }
         }
 
@@ -420,7 +420,7 @@ namespace LanlaTra
             if (!ClearAutoCal(TempNum))
             {
                 TS_MessageBox("Failed to Clear Auto-Cal");
-                Status(TempNum, ControllerPort.RESULT.FAILED, "Failed to Clear Auto-Cal", -1);
+                Status(TempNum, ControllerPort.RESULT.FAIL, "Failed to Clear Auto-Cal", -1);
                 return;
             }
             Status(TempNum, ControllerPort.RESULT.SUCCESS, "Auto-Cal Cleared", 0);

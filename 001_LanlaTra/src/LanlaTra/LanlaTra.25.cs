@@ -60,7 +60,7 @@ namespace LanlaTra
 
 				// The branches are keyed on MachineType. Each branch builds its own read list, GUI
 				// update and log row, and none shares fields with another.
-				if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.spm)
+				if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.SPM)
 				{
 					// The USB throttle is written before the read. A failed write returns false
 					// before any GUI update or log row happens.
@@ -783,7 +783,7 @@ namespace LanlaTra
 						}
 					}
 				}
-				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.xct)
+				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.XCT)
 				{
 					if(runUSB == true)//If Button was clicked, then update usb?
 					{
@@ -1796,7 +1796,7 @@ namespace LanlaTra
 						}
 					}
 				}
-				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.bms)
+				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.BMS)
 				{
                     // The buffer holds 21 fixed entries plus up to 32 cell groups, so 53 of 100 at
                     // most.
@@ -2807,7 +2807,7 @@ namespace LanlaTra
                     }
 
 				}
-				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.bms2)
+				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.BMS2)
 				{
                     // BMS2 reads 18 fixed variables plus at most two 24-cell voltage blocks.
                     Vars[] theVars = new Vars[100];

@@ -63,7 +63,7 @@ namespace LanlaTra
             {
                 return false;
             }
-            if (Controllers[ThrottleControllerNum].AllVars._Type == ControllerPort.MachineType.Spm)
+            if (Controllers[ThrottleControllerNum].AllVars._Type == ControllerPort.MachineType.SPM)
             {
                 // All three values are read in one call; if the read fails, nothing on the curves
                 // is changed and false is returned.
@@ -121,7 +121,7 @@ namespace LanlaTra
                     GUI_Ct_SetHighlighted(Lin_LinearCt, -1);
                 }
             }
-            else if (Controllers[ThrottleControllerNum].AllVars._Type == ControllerPort.MachineType.Xct)
+            else if (Controllers[ThrottleControllerNum].AllVars._Type == ControllerPort.MachineType.XCT)
             {
                 if (!Controllers[ThrottleControllerNum].ReadVars(new ControllerPort.Vars[] { Controllers[ThrottleControllerNum].XctVars.Throttle_Non_Linearized, Controllers[ThrottleControllerNum].XctVars.Throttle_Pointer, Controllers[ThrottleControllerNum].XctVars.Keyswitch_Input }))
                 {

@@ -47,7 +47,7 @@ namespace LanlaTra
       if (!(Controllers[cont_num].RestoreFactoryDefaults(false)))
       {
         TS_MessageBox("Failed to restore factory defaults");
-        Status(cont_num, RESULT.FAILED, "Failed to restore factory defaults", -1);
+        Status(cont_num, RESULT.FAIL, "Failed to restore factory defaults", -1);
         return;
       }
 
@@ -170,7 +170,7 @@ namespace LanlaTra
         // changed what the controller reports.
         GUI_UpdateConnected();
         TS_MessageBox("Failed to Revert Program");
-        Status(cont_num, RESULT.FAILED, "Failed to Revert Program", -1);
+        Status(cont_num, RESULT.FAIL, "Failed to Revert Program", -1);
         return;
       }
 
@@ -201,7 +201,7 @@ namespace LanlaTra
       // This status is sent as SUCCESS rather than WORKING while loading is still in progress.
       Status(cont_num, RESULT.SUCCESS, "Loading Hex File");
       if (!Controllers[cont_num].ProgramEither(LoadHexDlg.FileName))
-      { TS_MessageBox("Failed to Load Hex File"); Status(cont_num, RESULT.FAILED, "Failed to Load Hex File"); return; }
+      { TS_MessageBox("Failed to Load Hex File"); Status(cont_num, RESULT.FAIL, "Failed to Load Hex File"); return; }
 
       // Information is read back after programming so the refreshed view reflects the newly loaded
       // firmware.
@@ -238,17 +238,17 @@ namespace LanlaTra
       // Both good-set flags are read from the controller first; settings are saved only when the
       // user set flag equals 0.
       if (!Controllers[cont_num].ReadVars(new Vars[] { Controllers[cont_num].AllVars.Var_GoodSet, Controllers[cont_num].AllVars.Fact_GoodSet }))
-      { Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+      { Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
 
       if (Controllers[cont_num].AllVars.Var_GoodSet.Value == 0)
       {
         if (Controllers[cont_num].AllVars._Type == MachineType.SPM)
         {
           ArrayList list = new ArrayList();
-          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           list.AddRange(TempVars);
 
-          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Throttle_Type)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Throttle_Type)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           // Throttle type 11 adds the ABS parameters to the list; other types save only the common
           // throttle, linearisation and table values.
           if (Controllers[cont_num].SpmVars.Throttle_Type.Value == 11)
@@ -271,15 +271,15 @@ namespace LanlaTra
           // The ArrayList is converted to a typed array because the save call takes Vars[].
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.XCT)
         {
           ArrayList list = new ArrayList();
-          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           list.AddRange(TempVars);
 
-          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Throttle_Type)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Throttle_Type)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           // Same rule as for SPM: type 11 brings in the ABS values. XCT lists omit Throttle_Rate
           // and Relay_Off_At_Zero, which the SPM list includes.
           if (Controllers[cont_num].XctVars.Throttle_Type.Value == 11)
@@ -302,7 +302,7 @@ namespace LanlaTra
           
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.BMS)
         {
@@ -311,7 +311,7 @@ namespace LanlaTra
           list.AddRange(new Vars[] {  Controllers[cont_num].BmsVars.KSI_Left_On_Time, Controllers[cont_num].BmsVars.Restart_Charger_Hours});
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.BMS2)
         {
@@ -319,7 +319,7 @@ namespace LanlaTra
           list.AddRange(new Vars[] { Controllers[cont_num].Bms2Vars.KSI_Left_On_Time});
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else { Status(cont_num, RESULT.WARNING, "Don't Have This Type Yet", -1); return; }
       }
@@ -330,12 +330,12 @@ namespace LanlaTra
         if (Controllers[cont_num].AllVars.Fact_GoodSet.Value == 0)
         {
           TS_MessageBox("Cannot Save Settings.  Only Factory Default values are present on the controller");
-          Status(cont_num, RESULT.FAILED, "Cannot Save Settings.  Only Factory Default values are present on the controller", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot Save Settings.  Only Factory Default values are present on the controller", -1);
           return;
         }
 
         TS_MessageBox("Cannot Save Settings.  No settings loaded into the controller");
-        Status(cont_num, RESULT.FAILED, "Cannot Save Settings.  No settings loaded into the controller", -1);
+        Status(cont_num, RESULT.FAIL, "Cannot Save Settings.  No settings loaded into the controller", -1);
         return;
       }
       // Reached only after one of the typed branches wrote the file.
@@ -362,41 +362,41 @@ namespace LanlaTra
       {
         // The keyswitch is read live before the fan request; the fan is commanded only while KSI
         // is on.
-        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
 
         if (!Controllers[cont_num].SpmVars.Keyswitch_Input.Value)
         {
           TS_MessageBox("Cannot Turn on the Fan Without KSI On");
-          Status(cont_num, RESULT.FAILED, "Cannot turn on the Fan without KSI On", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot turn on the Fan without KSI On", -1);
           return;
         }
 
         // The value is set locally and then written, so the write sends true to the controller.
         Controllers[cont_num].SpmVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].SpmVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].SpmVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.XCT)
       {
-        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
 
         if (!Controllers[cont_num].XctVars.Keyswitch_Input.Value)
         {
           TS_MessageBox("Cannot Turn on the Fan Without KSI On");
-          Status(cont_num, RESULT.FAILED, "Cannot turn on the Fan without KSI On", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot turn on the Fan without KSI On", -1);
           return;
         }
 
         Controllers[cont_num].XctVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].XctVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].XctVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.BMS)
       {
         // BMS controllers have no keyswitch check before the fan is switched on.
         Controllers[cont_num].BmsVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].BmsVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].BmsVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.BMS2) { TS_MessageBox("No fan to test"); return; }
       else { TS_MessageBox("Don't have this type yet"); return; }
@@ -451,7 +451,7 @@ namespace LanlaTra
       Status(cont_num, RESULT.WORKING, "Taking a Snapshot...");
 
       if (!Controllers[cont_num].ControllerSnapshot_Enc(SaveTxtDlg.FileName))
-      { Status(cont_num, RESULT.FAILED, "Failed to Get Controller Snapshot", -1); return; }
+      { Status(cont_num, RESULT.FAIL, "Failed to Get Controller Snapshot", -1); return; }
       Status(cont_num, RESULT.SUCCESS, "Took a Controller Snapshot");
     }
     private void HelpMenu_DocumentDepot_Click(object sender, EventArgs e)

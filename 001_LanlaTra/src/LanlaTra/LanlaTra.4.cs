@@ -138,7 +138,7 @@ namespace LanlaTra
                         return;
                     }
                 }
-                else if (Controllers[ctrlNum].AllVars._Type == MachineType.LFP)
+                else if (Controllers[ctrlNum].AllVars._Type == MachineType.BMS)
                 {
                     Vars[] config;
                     if (!VarList_SettingsTab(Controllers[ctrlNum], out config, false, false))
@@ -154,7 +154,7 @@ namespace LanlaTra
                         return;
                     }
                 }
-                else if (Controllers[ctrlNum].AllVars._Type == MachineType.LFP3)
+                else if (Controllers[ctrlNum].AllVars._Type == MachineType.BMS2)
                 {
                     Vars[] config;
                     //currently the same for now. May not always sbe the case

@@ -114,7 +114,7 @@ namespace LanlaTra
 						// With ABS_AND_LINEAR the absolute throttle calibration is appended after
 						// the linear and curve tables. Every other throttle type saves only the
 						// base list.
-						if (Controllers[i].SpmVars.Throttle_Type.Value == (int)Throttle_Types.ABS_AND_LINEAR) {
+						if (Controllers[i].SpmVars.Throttle_Type.Value == (int)Throttle_Types.ABS_MODE) {
 							Vars = new Vars[] { Controllers[i].SpmVars.Throttle_Type, Controllers[i].SpmVars.Throttle_Type_Name , Controllers[i].SpmVars.Lin_Table_Pointer, Controllers[i].SpmVars.Lin_Table_Data ,
 								Controllers[i].SpmVars.Throttle_Rate, Controllers[i].SpmVars.HPD ,
 								Controllers[i].SpmVars.Relay_Off_At_Zero ,Controllers[i].SpmVars.V_Table_Pointer, Controllers[i].SpmVars.V_Table_Data ,
@@ -145,7 +145,7 @@ namespace LanlaTra
                         }
 
 						Vars[] Vars;
-                        if (Controllers[i].XctVars.Throttle_Type.Value == (int)Throttle_Types.ABS_AND_LINEAR)
+                        if (Controllers[i].XctVars.Throttle_Type.Value == (int)Throttle_Types.ABS_MODE)
                         {
                             Vars = new Vars[] { Controllers[i].XctVars.Throttle_Type, Controllers[i].XctVars.Throttle_Type_Name, Controllers[i].XctVars.Lin_Table_Pointer, Controllers[i].XctVars.Lin_Table_Data ,
 								Controllers[i].XctVars.HPD , Controllers[i].XctVars.V_Table_Pointer, Controllers[i].XctVars.V_Table_Data ,

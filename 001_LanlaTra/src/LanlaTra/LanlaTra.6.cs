@@ -43,7 +43,7 @@ namespace LanlaTra
         {
             int thisControllerNum = ControllerNum;
             ClearBtnErrors();
-            Status(thisControllerNum, RESULT.Working, "Loading Absolute Throtle Settings...");
+            Status(thisControllerNum, RESULT.WORKING, "Loading Absolute Throtle Settings...");
             GUI_SetBackColor(ABS_LoadBtn, Color.CornflowerBlue);
             Vars[] FileVars;
             Vars[] XctVars = null, ThrottleVars = null, LinearVars = null, AbsolueVars = null, FieldMapVars = null, BatteryVars = null, OtherVars = null;
@@ -54,13 +54,13 @@ namespace LanlaTra
                 {
                     GUI_SetBackColor(ABS_LoadBtn, Color.Red);
                     TS_MessageBox("This file is not for this type of controller");
-                    Status(thisControllerNum, RESULT.Failed, "File Is For a Different Type of Controller",-1);
+                    Status(thisControllerNum, RESULT.FAIL, "File Is For a Different Type of Controller",-1);
                     return;
                 }
                 else
                 {
                     GUI_SetBackColor(ABS_LoadBtn, Color.Red);
-                    Status(thisControllerNum, RESULT.Failed, "Failed to Load Absolute Throttle Settings file", -1);
+                    Status(thisControllerNum, RESULT.FAIL, "Failed to Load Absolute Throttle Settings file", -1);
                     return;
                 }
             }
@@ -104,14 +104,14 @@ namespace LanlaTra
             FileVars = CombineVars(new Vars[][] { XctVars, ThrottleVars, LinearVars, AbsolueVars, FieldMapVars, BatteryVars, OtherVars });
             if (FileVars == null)
             {
-                Status(thisControllerNum, RESULT.Failed, "There are no controller settings to write in this file", -1);
+                Status(thisControllerNum, RESULT.FAIL, "There are no controller settings to write in this file", -1);
                 GUI_SetBackColor(ABS_LoadBtn, Color.FromArgb(235, 235, 235));
                 return;
             }
             if (!Controllers[thisControllerNum].WriteVars(FileVars) || Controllers[thisControllerNum] == null)
             {
                 GUI_SetBackColor(ABS_LoadBtn, Color.Red);
-                Status(thisControllerNum, RESULT.Failed, "Failed to Load Absolute Throttle Settings File");
+                Status(thisControllerNum, RESULT.FAIL, "Failed to Load Absolute Throttle Settings File");
                 return;
             }
             if (FieldMapVars != null)
@@ -171,7 +171,7 @@ namespace LanlaTra
 	        if (Controllers[ControllerNum] != null && Controllers[ControllerNum].Connected) {
                 Controllers[ControllerNum].AllVars.Inhibit_Output.Value = true;
                 if (!Controllers[ControllerNum].WriteVar(Controllers[ControllerNum].AllVars.Inhibit_Output))
-                { Status(ControllerNum, RESULT.Failed, "Could Not Inhibit Output. Canceling Auto-Config",-1); return; }
+                { Status(ControllerNum, RESULT.FAIL, "Could Not Inhibit Output. Canceling Auto-Config",-1); return; }
 		        GUI_SetEnabled(Abs_StartBtn, false);
                 GUI_SetBackColor(Abs_StartBtn, Color.FromArgb(235, 235, 235));
 		        GUI_SetEnabled(Abs_StopBtn, true);
@@ -187,7 +187,7 @@ namespace LanlaTra
 		        AbsThrotTimer.Start();
                 Status(ControllerNum, RESULT.OK, "Started Absolute Throttle Auto-Config");
 	        }
-	        else  { Status(ControllerNum, RESULT.Error, "No Controller Found", -1); }
+	        else  { Status(ControllerNum, RESULT.ERROR, "No Controller Found", -1); }
         }
 
         private void ABS_StopBtn_Click(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace LanlaTra
                 Controllers[ControllerNum].AllVars.Inhibit_Output.Value = false;
                 if (!Controllers[ControllerNum].WriteVar(Controllers[ControllerNum].AllVars.Inhibit_Output))
                 {
-                    Status(ControllerNum, RESULT.Failed, "Failed to Re-Initialize Output Throttle", -1);
+                    Status(ControllerNum, RESULT.FAIL, "Failed to Re-Initialize Output Throttle", -1);
                 }
             GUI_SetEnabled(Abs_SetValuesBtn, true);
             }
@@ -261,7 +261,7 @@ namespace LanlaTra
 	        }
 	        else
 	        {
-                Status(ControllerNum, RESULT.Warning, "Don't have this type yet",-1);
+                Status(ControllerNum, RESULT.WARNING, "Don't have this type yet",-1);
                 return false;
 	        }
 
@@ -310,7 +310,7 @@ namespace LanlaTra
         {
             int thisControllerNum = ControllerNum;
             ClearBtnErrors();
-            Status(thisControllerNum, RESULT.Working, "Setting Absolute Throttle Type Settings to the Controller");
+            Status(thisControllerNum, RESULT.WORKING, "Setting Absolute Throttle Type Settings to the Controller");
             GUI_SetBackColor(Abs_SetTypesBtn, Color.CornflowerBlue);
 	        if (Controllers[thisControllerNum].AllVars._Type == MachineType.SPM)
 	        {
@@ -324,7 +324,7 @@ namespace LanlaTra
 		        }
 		        else
 		        {
-			        Status(thisControllerNum, RESULT.Warning, "Need to Select an Absolute Throttle Mode",-1);
+			        Status(thisControllerNum, RESULT.WARNING, "Need to Select an Absolute Throttle Mode",-1);
                     GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return;
 		        }
@@ -339,21 +339,21 @@ namespace LanlaTra
 		        }
 		        else
 		        {
-                    Status(thisControllerNum, RESULT.Warning, "Need to Select an Absolute Throttle Slope",-1);
+                    Status(thisControllerNum, RESULT.WARNING, "Need to Select an Absolute Throttle Slope",-1);
 			        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return;
 		        }
 
 		        if (!Controllers[thisControllerNum].WriteVars(Controllers[thisControllerNum].SpmVars.ABS_Slope, Controllers[thisControllerNum].SpmVars.ABS_Differential))
 		        {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Type Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Type Settings", -1);
 			        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return;
 		        }
 
 		        if (!Controllers[thisControllerNum].Reset())
 		        {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Type Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Type Settings", -1);
 			        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return;
 		        }
@@ -370,7 +370,7 @@ namespace LanlaTra
 		        }
 		        else
 		        {
-                    Status(thisControllerNum, RESULT.Warning, "Need to Select an Absolute Throttle Mode", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Need to Select an Absolute Throttle Mode", -1);
 			        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return;
 		        }
@@ -385,28 +385,28 @@ namespace LanlaTra
 		        }
 		        else
 		        {
-			        Status(thisControllerNum, RESULT.Warning, "Need to Select an Absolute Throttle Slope",-1);
+			        Status(thisControllerNum, RESULT.WARNING, "Need to Select an Absolute Throttle Slope",-1);
 			        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 			        return ;
 		        }
 
 		        if (!Controllers[thisControllerNum].WriteVars(Controllers[thisControllerNum].XctVars.ABS_Slope, Controllers[thisControllerNum].XctVars.ABS_Differential))
 		        {
-                Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Type Settings", -1);
+                Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Type Settings", -1);
         			GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
         			return;
 		        }
 
 		        if (!Controllers[thisControllerNum].Reset())
 		        {
-                Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Type Settings", -1);
+                Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Type Settings", -1);
         			GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
         			return;
 		        }
 	        }
 	        else
 	        {
-		        Status(thisControllerNum, RESULT.Warning, "Don't have this type yet",-1);
+		        Status(thisControllerNum, RESULT.WARNING, "Don't have this type yet",-1);
 		        GUI_SetBackColor(Abs_SetTypesBtn, Color.Red);
 		        return;
 	        }
@@ -434,7 +434,7 @@ namespace LanlaTra
         {
             int thisControllerNum = ControllerNum;
             ClearBtnErrors();
-            Status(thisControllerNum, RESULT.Working, "Setting Absolute Throttle Settings to the Controller");
+            Status(thisControllerNum, RESULT.WORKING, "Setting Absolute Throttle Settings to the Controller");
             GUI_SetBackColor(Abs_SetValuesBtn, Color.CornflowerBlue);
 
 	        short tempLow1;
@@ -475,13 +475,13 @@ namespace LanlaTra
                                                                 Controllers[thisControllerNum].SpmVars.ABS_Throt_Min, 
                                                                 Controllers[thisControllerNum].SpmVars.ABS_Throt_Max))
                 {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Settings", -1);
                     GUI_SetBackColor(Abs_SetValuesBtn, Color.Red);
                     return;
                 }
                 if (!Controllers[thisControllerNum].Reset())
 		        {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Settings", -1);
 			        GUI_SetBackColor(Abs_SetValuesBtn, Color.Red);
 			        return;
 		        }
@@ -504,21 +504,21 @@ namespace LanlaTra
                                                                 Controllers[thisControllerNum].XctVars.ABS_Throt_Min,
                                                                 Controllers[thisControllerNum].XctVars.ABS_Throt_Max))
                 {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Settings", -1);
                     GUI_SetBackColor(Abs_SetValuesBtn, Color.Red);
 		            return;
 		        }
 
                 if (!Controllers[thisControllerNum].Reset())
                 {
-                    Status(thisControllerNum, RESULT.Warning, "Failed to Set Absolute Throttle Settings", -1);
+                    Status(thisControllerNum, RESULT.WARNING, "Failed to Set Absolute Throttle Settings", -1);
                     GUI_SetBackColor(Abs_SetValuesBtn, Color.Red);
                     return;
                 }
             }
 	        else
 	        {
-		        Status(thisControllerNum, RESULT.Warning, "Don't have this type yet",-1);
+		        Status(thisControllerNum, RESULT.WARNING, "Don't have this type yet",-1);
 		        GUI_SetBackColor(Abs_SetValuesBtn, Color.Red);
 		        return;
 	        }
@@ -562,7 +562,7 @@ namespace LanlaTra
                 Controllers[thisControllerNum].SpmVars.Lin_Table_Data.Array = iOut;
                 if (!Controllers[thisControllerNum].WriteVars(Controllers[thisControllerNum].SpmVars.Lin_Table_Data, Controllers[thisControllerNum].SpmVars.Lin_Table_Pointer))
                 {
-                    Status(thisControllerNum, RESULT.Failed, "Failed to Set Linear Curve to the Controller",-1);
+                    Status(thisControllerNum, RESULT.FAIL, "Failed to Set Linear Curve to the Controller",-1);
                     GUI_SetBackColor(Lin_SetBtn, Color.Red);
                     return;
                 }
@@ -573,14 +573,14 @@ namespace LanlaTra
 		        Controllers[thisControllerNum].XctVars.Lin_Table_Data.Array = iOut;
                 if (!Controllers[thisControllerNum].WriteVars(Controllers[thisControllerNum].XctVars.Lin_Table_Data, Controllers[thisControllerNum].XctVars.Lin_Table_Pointer))
 		        {
-                    Status(thisControllerNum, RESULT.Failed, "Failed to Set Linear Curve to the Controller",-1);
+                    Status(thisControllerNum, RESULT.FAIL, "Failed to Set Linear Curve to the Controller",-1);
 			        GUI_SetBackColor(Lin_SetBtn, Color.Red);
 			        return;
 		        }
 	        }
 	        else
 	        {
-                Status(thisControllerNum, RESULT.Failed, "Don't have this type yet", -1);
+                Status(thisControllerNum, RESULT.FAIL, "Don't have this type yet", -1);
 		        GUI_SetBackColor(Lin_SetBtn, Color.Red);
 		        return;
 	        }

@@ -19,7 +19,7 @@ namespace LanlaTra
             int num = ControllerNum;
             // The read call and the display format depend on the BMS type. Any other type is
             // reported as an error, and the button is marked red.
-            if (Controllers[num].AllVars._Type == MachineType.BMS250)
+            if (Controllers[num].AllVars._Type == MachineType.BMS)
             {
                 string[][] Data;
                 if (!Controllers[num].BMS_ReadDataLog(out Data))
@@ -30,7 +30,7 @@ namespace LanlaTra
                 }
                 Log_Display(Data);
             }
-            else if (Controllers[num].AllVars._Type == MachineType.BMS500)
+            else if (Controllers[num].AllVars._Type == MachineType.BMS2)
             {
                 Controller.BMS2_Log Data;
                 if (!Controllers[num].BMS2_ReadDataLog(out Data))
@@ -86,7 +86,7 @@ namespace LanlaTra
             // The controller index is captured once, so later status messages go to the same
             // controller even if the selection changes while this runs.
             int num = ControllerNum;
-            if (Controllers[num].AllVars._Type == MachineType.BMS250)
+            if (Controllers[num].AllVars._Type == MachineType.BMS)
             {
                 string[][] Data;
                 if (!Controllers[num].BMS_SaveDataLog(SaveTxtDlg.FileName, out Data))
@@ -97,7 +97,7 @@ namespace LanlaTra
                 }
                 Log_Display(Data);
             }
-            else if (Controllers[num].AllVars._Type == MachineType.BMS500)
+            else if (Controllers[num].AllVars._Type == MachineType.BMS2)
             {
                 Controller.BMS2_Log Data;
                 if (!Controllers[num].BMS2_SaveDataLog(SaveTxtDlg.FileName, out Data))
@@ -669,7 +669,7 @@ namespace LanlaTra
 
         private void Update_EngineeringTab()
         {
-            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.SPM1)
+            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.SPM)
             {
                 GUI_SetVisible(EngFactory_SPMGb, true);
                 // For each machine type, the panel height ends just below the visible group box.
@@ -680,7 +680,7 @@ namespace LanlaTra
             {
                 GUI_SetVisible(EngFactory_SPMGb, false);
             }
-            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.XCT1)
+            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.XCT)
             {
                 GUI_SetVisible(EngFactory_XCTGb, true);
                 GUI_SetHeight(EngFactory_MainPnl, EngFactory_XCTGb.Bottom + 6);
@@ -689,7 +689,7 @@ namespace LanlaTra
             {
                 GUI_SetVisible(EngFactory_XCTGb, false);
             }
-            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.BMS250)
+            if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.BMS)
             {
                 GUI_SetVisible(EngFactory_BMSGb, true);
                 GUI_SetVisible(EngRW_ReadCMNumCmb, true);
@@ -704,7 +704,7 @@ namespace LanlaTra
 
                 // BMS500 shares the BMS group box, but the cell module number selectors stay
                 // hidden for it.
-                if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.BMS500)
+                if (Controllers[ControllerNum] != null && Controllers[ControllerNum].AllVars._Type == MachineType.BMS2)
                 {
                     GUI_SetVisible(EngFactory_BMSGb, true);
                     GUI_SetHeight(EngFactory_MainPnl, EngFactory_BMSGb.Bottom + 6);

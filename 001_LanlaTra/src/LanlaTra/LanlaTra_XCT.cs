@@ -285,7 +285,7 @@ namespace LanlaTra
 		     if (cmbThrotInd != -1) { tt = ThrottleTable_Vals[cmbThrotInd]; }
 		     // A -1 entry in ThrottleTable_Vals marks a selection with no controller code. Both
 		     // that case and no selection send UNKNOWN with an empty name.
-		     if (cmbThrotInd == -1 || tt == -1) { TT = Throttle_Types.UNKNOWN; }
+		     if (cmbThrotInd == -1 || tt == -1) { TT = Throttle_Types.NONE; }
 		     else
 		     {
 		          name = GUI_Cmb_SelectedText(Throt_ThrottleTypeCmb);
@@ -299,7 +299,7 @@ namespace LanlaTra
 		     // lVars[1], so a failure here must return before any write is attempted.
 		     if (!IsDefaultLinearization(i, TT, out isDefault, out lVars))
 		     {
-		          Status(i, RESULT.FAILED, "Failed to Set Throttle Settings to the Controller", -1);
+		          Status(i, RESULT.FAIL, "Failed to Set Throttle Settings to the Controller", -1);
 		          GUI_SetBackColor(Throt_SetBtn, Color.Red);
 		          return;
 		     }
@@ -320,7 +320,7 @@ namespace LanlaTra
 		          // were not written.
 		          if (!Controllers[i].WriteVars(new Vars[] { Controllers[i].SpmVars.Throttle_Type, Controllers[i].SpmVars.Throttle_Type_Name, Controllers[i].SpmVars.HPD, Controllers[i].SpmVars.Relay_Off_At_Zero, lVars[0], lVars[1], Controllers[i].SpmVars.V_Table_Pointer, Controllers[i].SpmVars.V_Table_Data, Controllers[i].SpmVars.I_Table_Pointer, Controllers[i].SpmVars.I_Table_Data }))
 		          {
-		               Status(i, RESULT.FAILED, "Failed to Set Throttle Settings to the Controller", -1);
+		               Status(i, RESULT.FAIL, "Failed to Set Throttle Settings to the Controller", -1);
 		               GUI_SetBackColor(Throt_SetBtn, Color.Red);
 		               return;
 		          }
@@ -348,7 +348,7 @@ namespace LanlaTra
 		          };
 		          if (!Controllers[i].WriteVars(vars))
 		          {
-		               Status(i, RESULT.FAILED, "Failed to Set Throttle Settings to the Controller", -1);
+		               Status(i, RESULT.FAIL, "Failed to Set Throttle Settings to the Controller", -1);
 		               GUI_SetBackColor(Throt_SetBtn, Color.Red);
 		               return;
 		          }
@@ -356,7 +356,7 @@ namespace LanlaTra
 		     else
 		     {
 		          TS_MessageBox("Don't have this type yet");
-		          Status(i, RESULT.FAILED, "Don't have this type yet", -1);
+		          Status(i, RESULT.FAIL, "Don't have this type yet", -1);
 		          GUI_SetBackColor(Throt_SetBtn, Color.Red);
 		          return;
 		     }
