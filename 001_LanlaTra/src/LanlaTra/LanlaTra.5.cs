@@ -22,7 +22,7 @@ namespace LanlaTra
             // Clear any red error colours left from an earlier operation before this button shows
             // its own state.
             ClearBtnErrors();
-            Status(ControllerNum, RESULT.NONE);
+            Status(ControllerNum, RESULT.NONE, "");
             GUI_SetBackColor(Throt_RefreshBtn, Color.CornflowerBlue);
 
             // The button turns blue while working, back to normal grey on success, and red on

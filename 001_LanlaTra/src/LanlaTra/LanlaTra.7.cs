@@ -432,7 +432,7 @@ namespace LanlaTra {
             if (Controllers[ctNum].AllVars.Var_GoodSet.Value == 0) {
                 // The trailing null reserves a slot for Tach_4_8. That slot is filled only after
                 // ReadVars, and only when a pole count is selected.
-                Vars[] varsToWrite = new[] {
+                Vars[] varsToWrite = new Vars[] {
                         Controllers[ctNum].XctVars.F_Table_Name,
                         Controllers[ctNum].XctVars.F_Table_Data,
                         Controllers[ctNum].XctVars.F_Table_Pointer,
