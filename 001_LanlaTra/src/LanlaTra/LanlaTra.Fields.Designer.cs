@@ -93,6 +93,7 @@ namespace LanlaTra
             this.Throt_CurvesGb = new System.Windows.Forms.GroupBox();
             this.Throt_ThrottleSettingsGb = new System.Windows.Forms.GroupBox();
             this.AbsTab = new System.Windows.Forms.TabPage();
+            this.AbsCalPnl = new System.Windows.Forms.Panel();
             this.Abs_LeftPnl = new System.Windows.Forms.Panel();
             this.Abs_RightPnl = new System.Windows.Forms.Panel();
             this.Abs_ThrottleSlopeGb = new System.Windows.Forms.GroupBox();
@@ -662,6 +663,8 @@ namespace LanlaTra
             this.Abs_WarnLeftPnl = new System.Windows.Forms.Panel();
             this.Abs_WarnRightPnl = new System.Windows.Forms.Panel();
             this.label135 = new System.Windows.Forms.Label();
+            this.ABS_HPDSldr = new ControllerPort.Set_Slider();
+            this.Abs_SetValuesBtn = new System.Windows.Forms.Button();
             this.Abs_StartBtn = new System.Windows.Forms.Button();
             this.Abs_StopBtn = new System.Windows.Forms.Button();
             this.Abs_InstructionsLbl = new System.Windows.Forms.Label();
@@ -669,10 +672,20 @@ namespace LanlaTra
             this.label130 = new System.Windows.Forms.Label();
             this.label134 = new System.Windows.Forms.Label();
             this.label133 = new System.Windows.Forms.Label();
+            this.ABS_LTMinLbl = new System.Windows.Forms.Label();
+            this.ABS_LTMaxLbl = new System.Windows.Forms.Label();
+            this.ABS_RangeMaxLbl = new System.Windows.Forms.Label();
+            this.ABS_RangeMinLbl = new System.Windows.Forms.Label();
             this.label132 = new System.Windows.Forms.Label();
             this.label131 = new System.Windows.Forms.Label();
+            this.ABS_HTMinLbl = new System.Windows.Forms.Label();
+            this.ABS_HTMaxLbl = new System.Windows.Forms.Label();
             this.label360 = new System.Windows.Forms.Label();
+            this.Abs_ThrottleSlope_InvertedRBtn = new System.Windows.Forms.RadioButton();
+            this.Abs_ThrottleSlope_NormalRBtn = new System.Windows.Forms.RadioButton();
             this.label358 = new System.Windows.Forms.Label();
+            this.Abs_ThrottleMode_DifferentialRBtn = new System.Windows.Forms.RadioButton();
+            this.Abs_ThrottleMode_SingleRBtn = new System.Windows.Forms.RadioButton();
             this.label232 = new System.Windows.Forms.Label();
             this.label275 = new System.Windows.Forms.Label();
             this.MonTESTER_GaugeLineLbl = new System.Windows.Forms.Label();
