@@ -9,8 +9,6 @@ using System.IO;
 using ControllerPort;
 using System.Threading;
 using System.Diagnostics;
-using AssemblyManipulator;
-using CustomControls;
 using LanlaTra.Properties;
 
 namespace LanlaTra
@@ -47,7 +45,7 @@ namespace LanlaTra
       if (!(Controllers[cont_num].RestoreFactoryDefaults(false)))
       {
         TS_MessageBox("Failed to restore factory defaults");
-        Status(cont_num, RESULT.FAILED, "Failed to restore factory defaults", -1);
+        Status(cont_num, RESULT.FAIL, "Failed to restore factory defaults", -1);
         return;
       }
 
@@ -170,7 +168,7 @@ namespace LanlaTra
         // changed what the controller reports.
         GUI_UpdateConnected();
         TS_MessageBox("Failed to Revert Program");
-        Status(cont_num, RESULT.FAILED, "Failed to Revert Program", -1);
+        Status(cont_num, RESULT.FAIL, "Failed to Revert Program", -1);
         return;
       }
 
@@ -201,7 +199,7 @@ namespace LanlaTra
       // This status is sent as SUCCESS rather than WORKING while loading is still in progress.
       Status(cont_num, RESULT.SUCCESS, "Loading Hex File");
       if (!Controllers[cont_num].ProgramEither(LoadHexDlg.FileName))
-      { TS_MessageBox("Failed to Load Hex File"); Status(cont_num, RESULT.FAILED, "Failed to Load Hex File"); return; }
+      { TS_MessageBox("Failed to Load Hex File"); Status(cont_num, RESULT.FAIL, "Failed to Load Hex File"); return; }
 
       // Information is read back after programming so the refreshed view reflects the newly loaded
       // firmware.
@@ -238,17 +236,17 @@ namespace LanlaTra
       // Both good-set flags are read from the controller first; settings are saved only when the
       // user set flag equals 0.
       if (!Controllers[cont_num].ReadVars(new Vars[] { Controllers[cont_num].AllVars.Var_GoodSet, Controllers[cont_num].AllVars.Fact_GoodSet }))
-      { Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+      { Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
 
       if (Controllers[cont_num].AllVars.Var_GoodSet.Value == 0)
       {
         if (Controllers[cont_num].AllVars._Type == MachineType.SPM)
         {
           ArrayList list = new ArrayList();
-          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           list.AddRange(TempVars);
 
-          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Throttle_Type)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Throttle_Type)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           // Throttle type 11 adds the ABS parameters to the list; other types save only the common
           // throttle, linearisation and table values.
           if (Controllers[cont_num].SpmVars.Throttle_Type.Value == 11)
@@ -271,15 +269,15 @@ namespace LanlaTra
           // The ArrayList is converted to a typed array because the save call takes Vars[].
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.XCT)
         {
           ArrayList list = new ArrayList();
-          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!VarList_SettingsTab(Controllers[cont_num], out TempVars, false, false)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           list.AddRange(TempVars);
 
-          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Throttle_Type)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Throttle_Type)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
           // Same rule as for SPM: type 11 brings in the ABS values. XCT lists omit Throttle_Rate
           // and Relay_Off_At_Zero, which the SPM list includes.
           if (Controllers[cont_num].XctVars.Throttle_Type.Value == 11)
@@ -302,7 +300,7 @@ namespace LanlaTra
           
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to save all settings to a file"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.BMS)
         {
@@ -311,7 +309,7 @@ namespace LanlaTra
           list.AddRange(new Vars[] {  Controllers[cont_num].BmsVars.KSI_Left_On_Time, Controllers[cont_num].BmsVars.Restart_Charger_Hours});
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else if (Controllers[cont_num].AllVars._Type == MachineType.BMS2)
         {
@@ -319,7 +317,7 @@ namespace LanlaTra
           list.AddRange(new Vars[] { Controllers[cont_num].Bms2Vars.KSI_Left_On_Time});
           Vars[] AllVarsList = (Vars[])list.ToArray(typeof(Vars));
 
-          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAILED, "Failed to Save Settings", -1); return; }
+          if (!Controllers[cont_num].SaveConfig_Enc(SaveTxtDlg.FileName, AllVarsList)) { TS_MessageBox("Failed to Save Settings"); Status(cont_num, RESULT.FAIL, "Failed to Save Settings", -1); return; }
         }
         else { Status(cont_num, RESULT.WARNING, "Don't Have This Type Yet", -1); return; }
       }
@@ -330,12 +328,12 @@ namespace LanlaTra
         if (Controllers[cont_num].AllVars.Fact_GoodSet.Value == 0)
         {
           TS_MessageBox("Cannot Save Settings.  Only Factory Default values are present on the controller");
-          Status(cont_num, RESULT.FAILED, "Cannot Save Settings.  Only Factory Default values are present on the controller", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot Save Settings.  Only Factory Default values are present on the controller", -1);
           return;
         }
 
         TS_MessageBox("Cannot Save Settings.  No settings loaded into the controller");
-        Status(cont_num, RESULT.FAILED, "Cannot Save Settings.  No settings loaded into the controller", -1);
+        Status(cont_num, RESULT.FAIL, "Cannot Save Settings.  No settings loaded into the controller", -1);
         return;
       }
       // Reached only after one of the typed branches wrote the file.
@@ -362,41 +360,41 @@ namespace LanlaTra
       {
         // The keyswitch is read live before the fan request; the fan is commanded only while KSI
         // is on.
-        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].SpmVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
 
         if (!Controllers[cont_num].SpmVars.Keyswitch_Input.Value)
         {
           TS_MessageBox("Cannot Turn on the Fan Without KSI On");
-          Status(cont_num, RESULT.FAILED, "Cannot turn on the Fan without KSI On", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot turn on the Fan without KSI On", -1);
           return;
         }
 
         // The value is set locally and then written, so the write sends true to the controller.
         Controllers[cont_num].SpmVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].SpmVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].SpmVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.XCT)
       {
-        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].ReadVar(Controllers[cont_num].XctVars.Keyswitch_Input)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
 
         if (!Controllers[cont_num].XctVars.Keyswitch_Input.Value)
         {
           TS_MessageBox("Cannot Turn on the Fan Without KSI On");
-          Status(cont_num, RESULT.FAILED, "Cannot turn on the Fan without KSI On", -1);
+          Status(cont_num, RESULT.FAIL, "Cannot turn on the Fan without KSI On", -1);
           return;
         }
 
         Controllers[cont_num].XctVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].XctVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].XctVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.BMS)
       {
         // BMS controllers have no keyswitch check before the fan is switched on.
         Controllers[cont_num].BmsVars.Fan_On.Value = true;
 
-        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].BmsVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAILED, "Failed to Turn On Fan", -1); return; }
+        if (!Controllers[cont_num].WriteVar(Controllers[cont_num].BmsVars.Fan_On)) { TS_MessageBox("Failed to Turn On Fan"); Status(cont_num, RESULT.FAIL, "Failed to Turn On Fan", -1); return; }
       }
       else if (Controllers[cont_num].AllVars._Type == MachineType.BMS2) { TS_MessageBox("No fan to test"); return; }
       else { TS_MessageBox("Don't have this type yet"); return; }
@@ -451,7 +449,7 @@ namespace LanlaTra
       Status(cont_num, RESULT.WORKING, "Taking a Snapshot...");
 
       if (!Controllers[cont_num].ControllerSnapshot_Enc(SaveTxtDlg.FileName))
-      { Status(cont_num, RESULT.FAILED, "Failed to Get Controller Snapshot", -1); return; }
+      { Status(cont_num, RESULT.FAIL, "Failed to Get Controller Snapshot", -1); return; }
       Status(cont_num, RESULT.SUCCESS, "Took a Controller Snapshot");
     }
     private void HelpMenu_DocumentDepot_Click(object sender, EventArgs e)
@@ -530,11 +528,59 @@ namespace LanlaTra
     private void EngFV_RightBtn_Click(object sender, EventArgs e) { }
     private void EngFV_SaveBtn_Click(object sender, EventArgs e) { }
     private void EngFV_TextTb_KeyDown(object sender, KeyEventArgs e) { }
+    private void EngErase_EraseAddressBtn_Click(object sender, EventArgs e) { }
+    private void EngErase_ErasePageBtn_Click(object sender, EventArgs e) { }
+    private void EngFIELDS_DownBtn_Click(object sender, EventArgs e) { }
+    private void EngFIELDS_UpBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_AddMapBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_BrowseDestFolderBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_BrowseSourceFileBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_EditorTv_AfterSelect(object sender, TreeViewEventArgs e) { }
+    private void EngFields_EditorTv_DragDrop(object sender, DragEventArgs e) { }
+    private void EngFields_EditorTv_DragOver(object sender, DragEventArgs e) { }
+    private void EngFields_RemoveMapBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_SaveBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_SetBtn_Click(object sender, EventArgs e) { }
+    private void EngFields_VersionsTb_TextChanged(object sender, EventArgs e) { }
+    private void EngFlags_ClearFlagsBtn_Click(object sender, EventArgs e) { }
+    private void EngFlags_GetFlagsBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_AddHexBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_BrowseDestFileBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_BrowseSourceFileBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_DownBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_EditorTv_AfterSelect(object sender, TreeViewEventArgs e) { }
+    private void EngPrgm_EditorTv_DragDrop(object sender, DragEventArgs e) { }
+    private void EngPrgm_EditorTv_DragOver(object sender, DragEventArgs e) { }
+    private void EngPrgm_RefreshBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_RemoveHexBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_SaveBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_SetBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_UpBtn_Click(object sender, EventArgs e) { }
+    private void EngPrgm_VersionsTb_TextChanged(object sender, EventArgs e) { }
+    private void EngProtection_GetReadBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_GetWriteBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_SetReadBtn_Click(object sender, EventArgs e) { }
+    private void EngProtection_SetWriteBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_ClearInputBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_ClearOutputBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_DecimalHex_CheckedChanged(object sender, EventArgs e) { }
+    private void EngUSB_InputRtb_KeyDown(object sender, KeyEventArgs e) { }
+    private void EngUSB_InputRtb_KeyPress(object sender, KeyPressEventArgs e) { }
+    private void EngUSB_InputRtb_SelectionChanged(object sender, EventArgs e) { }
+    private void EngUSB_SendBtn_Click(object sender, EventArgs e) { }
+    private void EngUSB_Test_Mode_Cb_CheckedChanged(object sender, EventArgs e) { }
+    private void TbHexOnly_TextChanged(object sender, EventArgs e) { }
+    private void TbNumOnly_TextChanged(object sender, EventArgs e) { }
+    private void TblHexOnly_CellValueChanged(object sender, DataGridViewCellEventArgs e) { }
 
     #region Engineering Read/Write
     private void EngRW_ReadBtn_Click(object sender, EventArgs e)
     {
     }
+    private void EngRW_CopyBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_ReadtoFileBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_WriteBtn_Click(object sender, EventArgs e) { }
+    private void EngRW_WriteFromFileBtn_Click(object sender, EventArgs e) { }
     #endregion
 
     #endregion

@@ -11,6 +11,23 @@ namespace LanlaTra
     {
         #region Common Functions
 
+        void Set_SetBtn_Click(object sender, EventArgs e)
+        {
+            if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
+            {
+                GUI_SetText(statusLbl, "No controller connected");
+                return;
+            }
+            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            {
+                t[ControllerNum] = new Thread(Set_Set);
+                t[ControllerNum].Start();
+            }
+            else
+            {
+                GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
+            }
+        }
         void Set_RefreshBtn_Click(object sender, EventArgs e)
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
@@ -138,7 +155,7 @@ namespace LanlaTra
                         return;
                     }
                 }
-                else if (Controllers[ctrlNum].AllVars._Type == MachineType.LFP)
+                else if (Controllers[ctrlNum].AllVars._Type == MachineType.BMS)
                 {
                     Vars[] config;
                     if (!VarList_SettingsTab(Controllers[ctrlNum], out config, false, false))
@@ -154,7 +171,7 @@ namespace LanlaTra
                         return;
                     }
                 }
-                else if (Controllers[ctrlNum].AllVars._Type == MachineType.LFP3)
+                else if (Controllers[ctrlNum].AllVars._Type == MachineType.BMS2)
                 {
                     Vars[] config;
                     //currently the same for now. May not always sbe the case

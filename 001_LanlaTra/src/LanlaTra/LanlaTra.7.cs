@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ControllerPort;
 using Microsoft.Win32;
-using OutputConsole;
 
 namespace LanlaTra {
     public partial class LanlaTra : ControllerForm{
@@ -433,7 +432,7 @@ namespace LanlaTra {
             if (Controllers[ctNum].AllVars.Var_GoodSet.Value == 0) {
                 // The trailing null reserves a slot for Tach_4_8. That slot is filled only after
                 // ReadVars, and only when a pole count is selected.
-                Vars[] varsToWrite = new[] {
+                Vars[] varsToWrite = new Vars[] {
                         Controllers[ctNum].XctVars.F_Table_Name,
                         Controllers[ctNum].XctVars.F_Table_Data,
                         Controllers[ctNum].XctVars.F_Table_Pointer,
@@ -645,13 +644,13 @@ namespace LanlaTra {
 
         #region Logs_Tab
 
-        private void Mon_LogTelsalorTrap8PlusCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrap8PlusCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
-        private void Mon_LogTelsalorTrap16PlusCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrap16PlusCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
-        private void Mon_LogTelsalorTrapCb_CheckedChanged(object sender, EventArgs e) {
+        private void Mon_LogDamonTrapCb_CheckedChanged(object sender, EventArgs e) {
             Update_MonitorTab();
         }
         /// <summary>

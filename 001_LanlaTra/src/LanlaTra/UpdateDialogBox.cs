@@ -1,16 +1,17 @@
 using System;
 using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace LanlaTra
 {
     /// <summary>
-    /// Shows the progress of the toolkit update download. Cancel ends the dialog with
-    /// DialogResult.Cancel, which cancels the download.
+    /// Shows the progress of the installer download. Cancel closes it with DialogResult.Cancel.
     /// </summary>
     public class UpdateDialogBox : Form
     {
-        private Label label1;
+        private IContainer components;
+        private Label DownloadingLbl;
         private ProgressBar DownloadPb;
         private Button CancelBtn;
 
@@ -19,9 +20,12 @@ namespace LanlaTra
             InitializeComponent();
         }
 
-        /// <summary>Download progress in percent; may be set from any thread.</summary>
+        /// <summary>
+        /// Download progress in percent (0-100); may be set from any thread.
+        /// </summary>
         public int Progress
         {
+            get { return DownloadPb.Value; }
             set
             {
                 if (InvokeRequired)
@@ -30,55 +34,54 @@ namespace LanlaTra
                     return;
                 }
                 DownloadPb.Value = Math.Max(DownloadPb.Minimum, Math.Min(DownloadPb.Maximum, value));
-                label1.Text = "Downloading Toolkit update... " + DownloadPb.Value + "%";
             }
         }
 
-        private void CancelBtn_Click(object sender, EventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            DialogResult = DialogResult.Cancel;
-            Close();
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            label1 = new Label();
+            DownloadingLbl = new Label();
             DownloadPb = new ProgressBar();
             CancelBtn = new Button();
             SuspendLayout();
 
-            // label1
-            label1.AutoSize = true;
-            label1.Location = new Point(12, 9);
-            label1.Name = "label1";
-            label1.Size = new Size(170, 13);
-            label1.TabIndex = 0;
-            label1.Text = "Downloading Toolkit update... 0%";
+            // DownloadingLbl
+            DownloadingLbl.AutoSize = true;
+            DownloadingLbl.Location = new Point(12, 12);
+            DownloadingLbl.Name = "DownloadingLbl";
+            DownloadingLbl.TabIndex = 0;
+            DownloadingLbl.Text = "Downloading the update...";
 
             // DownloadPb
-            DownloadPb.Location = new Point(12, 30);
+            DownloadPb.Location = new Point(12, 34);
             DownloadPb.Name = "DownloadPb";
-            DownloadPb.Size = new Size(360, 23);
+            DownloadPb.Size = new Size(320, 23);
             DownloadPb.TabIndex = 1;
 
             // CancelBtn
-            CancelBtn.Location = new Point(297, 62);
+            CancelBtn.DialogResult = DialogResult.Cancel;
+            CancelBtn.Location = new Point(257, 66);
             CancelBtn.Name = "CancelBtn";
             CancelBtn.Size = new Size(75, 23);
             CancelBtn.TabIndex = 2;
             CancelBtn.Text = "Cancel";
             CancelBtn.UseVisualStyleBackColor = true;
-            CancelBtn.Click += new EventHandler(CancelBtn_Click);
 
             // UpdateDialogBox
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = CancelBtn;
-            ClientSize = new Size(384, 95);
+            ClientSize = new Size(344, 101);
             ControlBox = false;
             Controls.Add(CancelBtn);
             Controls.Add(DownloadPb);
-            Controls.Add(label1);
+            Controls.Add(DownloadingLbl);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
