@@ -35,7 +35,7 @@ namespace ControllerPort
         public static string USBPortVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
         protected static string tempDir;
-        protected static string dataDir;
+        protected internal static string dataDir;
 
         public event EventHandler OnControllerArrived;
         public event EventHandler OnControllerRemoved;
