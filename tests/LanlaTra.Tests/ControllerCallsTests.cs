@@ -11,6 +11,7 @@ using Xunit;
 namespace LanlaTra.Tests
 {
     // The calls the program makes on a controller, through the simulated controller.
+    [Collection("Simulated controller")]
     public class ControllerCallsTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "lanlatra-calls-" + Guid.NewGuid().ToString("N"));
