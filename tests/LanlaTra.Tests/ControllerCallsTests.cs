@@ -249,6 +249,32 @@ namespace LanlaTra.Tests
         }
 
         [Fact]
+        public void NewerFieldMapOfTheSameNameIsFoundAndWritten()
+        {
+            Controller c = Connect("XCT");
+            XCT_Variables x = c.XctVars;
+            short[] table = Enumerable.Range(0, 16).Select(i => (short)(i * 300)).ToArray();
+            x.F_Table_Name.Value = "UNIMAP 3";
+            x.F_Table_Data.Array = table;
+            Assert.True(c.WriteVars(x.F_Table_Name, x.F_Table_Data));
+            Assert.True(c.SaveConfig_Enc(Path.Combine(dir, "UNIMAP_FieldMap.txt"), x.F_Table_Name, x.F_Table_Data));
+            x.F_Table_Name.Value = "OTHERMAP 9";
+            Assert.True(c.SaveConfig_Enc(Path.Combine(dir, "OTHER_FieldMap.txt"), new Vars[] { x.F_Table_Name, x.F_Table_Data }, false));
+            x.F_Table_Name.Value = "UNIMAP 2";
+            x.F_Table_Data.Array = new short[16];
+            Assert.True(c.WriteVars(x.F_Table_Name, x.F_Table_Data));
+
+            int current, newest;
+            Assert.True(c.CheckFieldMap(dir, out current, out newest));
+            Assert.Equal(2, current);
+            Assert.Equal(3, newest);
+            Assert.True(c.UpgradeFieldMap(dir));
+            Assert.True(c.ReadVars(x.F_Table_Name, x.F_Table_Data));
+            Assert.Equal("UNIMAP 3", x.F_Table_Name.Value.Trim());
+            Assert.Equal(table, x.F_Table_Data.Array);
+        }
+
+        [Fact]
         public void BmsDataLogSavedReadsBackFromFile()
         {
             Controller c = Connect("BMS");
