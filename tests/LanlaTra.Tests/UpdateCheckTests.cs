@@ -63,7 +63,7 @@ namespace LanlaTra.Tests
         static void SetServer(string url)
         {
             Type settings = typeof(global::LanlaTra.LanlaTra).Assembly.GetType("LanlaTra.Properties.Settings");
-            settings.GetProperty("UpdateServer").SetValue(settings.GetProperty("Default").GetValue(null), url);
+            settings.GetProperty("Item").SetValue(settings.GetProperty("Default").GetValue(null), url, new object[] { "UpdateServer" });
         }
 
         static object Field(object o, string name)

@@ -166,15 +166,12 @@ namespace LanlaTra.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://vendor.example/")]
         public string UpdateServer {
             get {
                 return ((string)(this["UpdateServer"]));
-            }
-            set {
-                this["UpdateServer"] = value;
             }
         }
     }
