@@ -181,6 +181,19 @@ namespace LanlaTra.Tests
         }
 
         [Fact]
+        public void ProgramOfOneBlockLoads()
+        {
+            Controller c = Connect("XCT");
+            byte[] data = Code.Take(16).Concat(BitConverter.GetBytes(1014)).Concat(new byte[] { 1, 0 }).ToArray();
+            string file = Path.Combine(dir, "small.hex");
+            WriteEncrypted(file, HexFile(new[] { Record(4, 0, new byte[] { 0x08, 0x01 }), Record(0, 0xFFE0, data) }), Key(c, "EncKey_Hex"), Key(c, "EncIV_Hex"));
+
+            Assert.True(c.ProgramEither(file));
+            Assert.Equal(data, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x0801FFE0, data.Length));
+            Assert.Equal(1014, c.AllVars._PrgmRev);
+        }
+
+        [Fact]
         public void HexFilesThatDoNotFitAreRefused()
         {
             Controller c = Connect("XCT");
