@@ -24,7 +24,7 @@ namespace LanlaTra
             object[] title = asm.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
             object[] company = asm.GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
             TitleLbl.Text = title.Length > 0 ? ((AssemblyTitleAttribute)title[0]).Title : Application.ProductName;
-            VersionLbl.Text = "Version " + Application.ProductVersion;
+            VersionLbl.Text = "Version " + asm.GetName().Version;
             CompanyLbl.Text = company.Length > 0 ? ((AssemblyCompanyAttribute)company[0]).Company : Application.CompanyName;
         }
 
