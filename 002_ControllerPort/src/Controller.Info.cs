@@ -81,6 +81,38 @@ namespace ControllerPort
             if (BmsVars == null)
                 CreateVariableTables();
 
+            // the header: what this unit is rated for and has, kept in the tables' copies
+            if (AllVars._Type == MachineType.XCT)
+            {
+                XCT_Variables x = XctVars;
+                r = _ReadVars(new Vars[] { x.RatedVolts, x.RatedAmps, x.Rated_Field_Amps, x.SpeedSensor, x.HasBMSCan, x.HasThrotCan, x.HasUser1, x.HasUser2,
+                    x.HasUser3, x.HasAuxOut1, x.HasAuxOut2, x.HasForward, x.CanHighSide, x.IsStockMode, x.Throttles_Allowed }, BMS_Device.NONE);
+                if (r != RESULT.PASS)
+                    return r;
+                x._RatedVolts = x.RatedVolts.Value; x._RatedAmps = x.RatedAmps.Value; x._Rated_Field_Amps = x.Rated_Field_Amps.Value;
+                x._SpeedSensor = x.SpeedSensor.Value; x._HasBMSCan = x.HasBMSCan.Value; x._HasThrotCan = x.HasThrotCan.Value;
+                x._HasUser1 = x.HasUser1.Value; x._HasUser2 = x.HasUser2.Value; x._HasUser3 = x.HasUser3.Value; x._HasAuxOut1 = x.HasAuxOut1.Value;
+                x._HasAuxOut2 = x.HasAuxOut2.Value; x._HasForward = x.HasForward.Value; x._CanHighSide = x.CanHighSide.Value; x._IsStockMode = x.IsStockMode.Value;
+                // bit n of Throttles_Allowed allows throttle code n, as _Allow_Throttles numbers them
+                uint allowed = x.Throttles_Allowed.Value;
+                x._Allow_Throt01_0_5K_2W = (allowed & (1u << 1)) != 0; x._Allow_Throt02_5K_0_2W = (allowed & (1u << 2)) != 0;
+                x._Allow_Throt03_0_5V = (allowed & (1u << 3)) != 0; x._Allow_Throt04_EZGO = (allowed & (1u << 4)) != 0;
+                x._Allow_Throt05_0_5K_3w = (allowed & (1u << 5)) != 0; x._Allow_Throt06_Taylor_Dunn = (allowed & (1u << 6)) != 0;
+                x._Allow_Throt07_ClubCar = (allowed & (1u << 7)) != 0; x._Allow_Throt08_Digital = (allowed & (1u << 8)) != 0;
+                x._Allow_Throt09_Pump = (allowed & (1u << 9)) != 0; x._Allow_Throt10_USB = (allowed & (1u << 10)) != 0;
+                x._Allow_Throt11_ABS = (allowed & (1u << 11)) != 0;
+            }
+            else if (AllVars._Type == MachineType.SPM)
+            {
+                SPM_Variables s = SpmVars;
+                r = _ReadVars(new Vars[] { s.RatedVolts, s.RatedAmps, s.PlugBrakeModel, s.Rated_A2_Amps, s.SpeedSensor, s.HasUser1 }, BMS_Device.NONE);
+                if (r != RESULT.PASS)
+                    return r;
+                s._RatedVolts = s.RatedVolts.Value; s._RatedAmps = s.RatedAmps.Value; s._PlugBrakeModel = s.PlugBrakeModel.Value;
+                s._Rated_A2_Amps = s.Rated_A2_Amps.Value; s._SpeedSensor = s.SpeedSensor.Value; s._HasUser1 = s.HasUser1.Value;
+                s._IsSR = model.Contains("SR");
+            }
+
             if (AllVars._Type == MachineType.BMS)
             {
                 r = _ReadVars(new Vars[] { BmsVars.CM_Status, BmsVars.DISP_Connected }, BMS_Device.BMS);

@@ -236,6 +236,29 @@ namespace ControllerPort
             ALL_Variables all = new ALL_Variables(pid);
             string model = type == MachineType.XCT ? "XCT-48400" : type == MachineType.SPM ? "SPM-36225" : type == MachineType.BMS ? "BMS-16" : type == MachineType.BMS2 ? "BMS2-48" : type == MachineType.CM ? "CM-8" : "DISP-1";
             Put(p, all.Model.Address, Encoding.ASCII.GetBytes(model.PadRight(all.Model.ArrayLength)));
+            // the header of a motor controller: rating from the model number (volts, then amps),
+            // every input and output fitted, every throttle type allowed
+            if (type == MachineType.XCT || type == MachineType.SPM)
+            {
+                string digits = model.Substring(model.IndexOf('-') + 1);
+                ushort volts = ushort.Parse(digits.Substring(0, 2)), amps = ushort.Parse(digits.Substring(2));
+                XCT_Variables x = type == MachineType.XCT ? (XCT_Variables)tables[0] : null;
+                SPM_Variables s = type == MachineType.SPM ? (SPM_Variables)tables[0] : null;
+                PutInt(p, x != null ? x.RatedVolts.Address : s.RatedVolts.Address, volts, 2);
+                PutInt(p, x != null ? x.RatedAmps.Address : s.RatedAmps.Address, amps, 2);
+                if (x != null)
+                {
+                    PutInt(p, x.Rated_Field_Amps.Address, amps / 10, 2);
+                    foreach (Var_Bool has in new[] { x.SpeedSensor, x.HasBMSCan, x.HasThrotCan, x.HasUser1, x.HasUser2, x.HasUser3, x.HasAuxOut1, x.HasAuxOut2, x.HasForward, x.CanHighSide })
+                        PutInt(p, has.Address, 1, 1);
+                    PutInt(p, x.Throttles_Allowed.Address, 0xFFE, 4);
+                }
+                else
+                {
+                    PutInt(p, s.SpeedSensor.Address, 1, 1);
+                    PutInt(p, s.HasUser1.Address, 1, 1);
+                }
+            }
             Put(p, all.BuildDate.Address, Encoding.ASCII.GetBytes("2026-03-02".PadRight(all.BuildDate.ArrayLength)));
             PutInt(p, all.SerialNum.Address, 100000 + (int)type * 1000 + 17, 4);
             PutInt(p, all.OriginalBootRev.Address, 1001, 4);
