@@ -48,6 +48,15 @@ namespace ControllerPort
         }
 
         /// <summary>
+        /// Product version of the program file, as Windows reports it. Mono's Control.ProductVersion
+        /// always answers "1.0.0.0".
+        /// </summary>
+        public new string ProductVersion
+        {
+            get { return System.Diagnostics.FileVersionInfo.GetVersionInfo(GetType().Assembly.Location).ProductVersion; }
+        }
+
+        /// <summary>
         /// Status and progress of a controller operation. percent -1 leaves the progress as it is
         /// </summary>
         public virtual void StatusUpdate(int CntrlrNum, RESULT result, string statusText, int statusPBValue)
