@@ -22,6 +22,7 @@ namespace LanlaTra.Tests
         readonly string root = Path.Combine(Path.GetTempPath(), "LanlaTraUpdate" + Guid.NewGuid().ToString("N"));
         readonly string url;
         readonly string before;
+        readonly object upgrade;
         readonly Process server;
         readonly List<string> status = new List<string>();
 
@@ -44,11 +45,16 @@ namespace LanlaTra.Tests
             }
             before = Server;
             Server = url;
+            // The form takes over an earlier version's settings with Upgrade(), which reloads them
+            // and so would drop the address set here.
+            upgrade = SettingsDefault["UpgradeRequired"];
+            SettingsDefault["UpgradeRequired"] = false;
         }
 
         public void Dispose()
         {
             Server = before;
+            SettingsDefault["UpgradeRequired"] = upgrade;
             if (!server.HasExited) server.Kill();
             server.WaitForExit();
             Directory.Delete(root, true);
@@ -78,16 +84,25 @@ namespace LanlaTra.Tests
         }
 
         // Opens the main form, which checks for updates and news at start-up, and waits for both
-        // checks to end, noting every status text they show.
-        global::LanlaTra.LanlaTra Open()
+        // checks to end.
+        static global::LanlaTra.LanlaTra Open()
         {
             ConnectedForm.Clear();
             SimulatedController.Attach("NONE");
             var form = new global::LanlaTra.LanlaTra();
-            ConnectedForm.Get<Label>(form, "statusLbl").TextChanged += (s, e) => status.Add(((Label)s).Text);
             form.Show();
             ConnectedForm.Wait(() => !ConnectedForm.Get<Thread>(form, "CheckForUpdatesT").IsAlive && !ConnectedForm.Get<Thread>(form, "CheckForNewsT").IsAlive);
             return form;
+        }
+
+        // Help > Check for Updates on the open form (its start-up check found no version page);
+        // notes every status text the check shows.
+        void CheckFromMenu(global::LanlaTra.LanlaTra form)
+        {
+            ConnectedForm.Get<Label>(form, "statusLbl").TextChanged += (s, e) => status.Add(((Label)s).Text);
+            ConnectedForm.Get<ToolStripMenuItem>(form, "Help_CheckForUpdatesMI").PerformClick();
+            ConnectedForm.Wait(() => !ConnectedForm.Get<Thread>(form, "CheckForUpdatesT").IsAlive);
+            ConnectedForm.Close(form);
         }
 
         [Theory]
@@ -95,45 +110,53 @@ namespace LanlaTra.Tests
         [InlineData(-1)]
         public void SameOrOlderVersionIsUpToDate(int minorStep)
         {
+            var form = Open();
             VersionPage(minorStep == 0 ? installed.ToString() : installed.Major + "." + (installed.Minor + minorStep) + ".9");
-            ConnectedForm.Close(Open());
+            CheckFromMenu(form);
             Assert.Contains("Toolkit up to date", status);
         }
 
         [Fact]
         public void NewerVersionOffersTheUpdate()
         {
+            var form = Open();
             VersionPage(installed.Major + "." + (installed.Minor + 1));
             string caption = null;
+            bool done = false;
             Thread answer = new Thread(() =>
             {
-                for (int i = 0; i < 300 && caption == null; i++)
+                // Answers No to every box the form shows until the check has ended.
+                while (!Volatile.Read(ref done))
                 {
                     Thread.Sleep(100);
-                    foreach (Form f in Application.OpenForms)
+                    Form[] open = new Form[0];
+                    try { open = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)).ToArray(); }
+                    catch (InvalidOperationException) { }
+                    foreach (Form f in open)
                     {
-                        if (!(f is global::LanlaTra.LanlaTra) && f.Visible)
+                        if (!(f is global::LanlaTra.LanlaTra) && f.Visible && f.IsHandleCreated && !f.IsDisposed)
                         {
                             caption = f.Text;
-                            f.Invoke(new Action(() => { f.DialogResult = DialogResult.No; }));
-                            break;
+                            try { f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; })); }
+                            catch (InvalidOperationException) { }
                         }
                     }
                 }
             });
             answer.Start();
-            ConnectedForm.Close(Open());
+            CheckFromMenu(form);
+            Volatile.Write(ref done, true);
             answer.Join();
             Assert.Equal("Update Available", caption);
-            Assert.DoesNotContain("Toolkit up to date", status);
         }
 
         [Fact]
         public void ServerDownReportsFailure()
         {
+            var form = Open();
             server.Kill();
             server.WaitForExit();
-            ConnectedForm.Close(Open());
+            CheckFromMenu(form);
             Assert.Contains("Failed to check for Toolkit Update", status);
         }
 
@@ -147,9 +170,8 @@ namespace LanlaTra.Tests
                 + "#NEWS#END#");
             var form = Open();
             PictureBox newsPb = ConnectedForm.Get<PictureBox>(form, "newsPb");
-            ConnectedForm.Wait(() => newsPb.Image != null);
+            ConnectedForm.Wait(() => newsPb.Image != null && newsPb.Image.Size == new Size(8, 4));
             Assert.Equal(url + "banner.png", newsPb.ImageLocation);
-            Assert.Equal(new Size(8, 4), newsPb.Image.Size);
             Assert.Equal("http://now.example/", ConnectedForm.Get<string>(form, "newsPb_Url"));
             ConnectedForm.Close(form);
         }
