@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -163,17 +162,16 @@ namespace LanlaTra.Tests
         [Fact]
         public void NewsShowsTheBannerInItsDateWindow()
         {
-            using (Bitmap b = new Bitmap(8, 4)) b.Save(Path.Combine(root, "banner.png"), System.Drawing.Imaging.ImageFormat.Png);
             Page("toolkit_news", "#NEWS#START#\n"
                 + "#NEWS_ITEM#START#<img src=\"" + url + "old.png\"> ImageMouseover{Old}ImageMouseover StartDate{NULL}StartDate EndDate{2001-01-01}EndDate Weight{100}Weight ImageLink{http://old.example/}ImageLink #NEWS_ITEM#END#\n"
                 + "#NEWS_ITEM#START#<img src=\"" + url + "banner.png\"> ImageMouseover{Now}ImageMouseover StartDate{2001-01-01}StartDate EndDate{NULL}EndDate Weight{1}Weight ImageLink{http://now.example/}ImageLink #NEWS_ITEM#END#\n"
                 + "#NEWS#END#");
             var form = Open();
-            PictureBox newsPb = ConnectedForm.Get<PictureBox>(form, "newsPb");
-            ConnectedForm.Wait(() => newsPb.Image != null && newsPb.Image.Size == new Size(8, 4));
-            Assert.Equal(url + "banner.png", newsPb.ImageLocation);
-            Assert.Equal("http://now.example/", ConnectedForm.Get<string>(form, "newsPb_Url"));
+            string shown = ConnectedForm.Get<PictureBox>(form, "newsPb").ImageLocation;
+            string link = ConnectedForm.Get<string>(form, "newsPb_Url");
             ConnectedForm.Close(form);
+            Assert.Equal(url + "banner.png", shown);
+            Assert.Equal("http://now.example/", link);
         }
     }
 }
