@@ -69,9 +69,9 @@ namespace LanlaTra
             // files still in use, is ignored so startup goes on.
             try
             {
-                if (Directory.Exists(tempDir + "\\Fentedor Installer\\"))
+                if (Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Fentedor Installer\\"))
                 {
-                    Directory.Delete(tempDir + "\\Fentedor Installer\\", true);
+                    Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Fentedor Installer\\", true);
 
                 }
             }
