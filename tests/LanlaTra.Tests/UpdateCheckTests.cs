@@ -24,6 +24,7 @@ namespace LanlaTra.Tests
         readonly object upgrade;
         readonly Process server;
         readonly List<string> status = new List<string>();
+        readonly List<string> boxes = new List<string>();
 
         public UpdateCheckTests()
         {
@@ -94,13 +95,36 @@ namespace LanlaTra.Tests
             return form;
         }
 
-        // Help > Check for Updates on the open form (its start-up check found no version page);
-        // notes every status text the check shows.
+        // Help > Check for Updates on the open form (its start-up check found no version page).
+        // Notes every status text the check shows and answers No to every box it opens.
         void CheckFromMenu(global::LanlaTra.LanlaTra form)
         {
+            bool done = false;
+            Thread answer = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    Thread.Sleep(100);
+                    Form[] open = new Form[0];
+                    try { open = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)).ToArray(); }
+                    catch (InvalidOperationException) { }
+                    foreach (Form f in open)
+                    {
+                        if (!(f is global::LanlaTra.LanlaTra) && f.Visible && f.IsHandleCreated && !f.IsDisposed)
+                        {
+                            lock (boxes) { if (!boxes.Contains(f.Text)) boxes.Add(f.Text); }
+                            try { f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; })); }
+                            catch (InvalidOperationException) { }
+                        }
+                    }
+                }
+            });
+            answer.Start();
             ConnectedForm.Get<Label>(form, "statusLbl").TextChanged += (s, e) => status.Add(((Label)s).Text);
             ConnectedForm.Get<ToolStripMenuItem>(form, "Help_CheckForUpdatesMI").PerformClick();
             ConnectedForm.Wait(() => !ConnectedForm.Get<Thread>(form, "CheckForUpdatesT").IsAlive);
+            Volatile.Write(ref done, true);
+            answer.Join();
             ConnectedForm.Close(form);
         }
 
@@ -112,6 +136,7 @@ namespace LanlaTra.Tests
             var form = Open();
             VersionPage(minorStep == 0 ? installed.ToString() : installed.Major + "." + (installed.Minor + minorStep) + ".9");
             CheckFromMenu(form);
+            Assert.Empty(boxes);
             Assert.Contains("Toolkit up to date", status);
         }
 
@@ -120,33 +145,9 @@ namespace LanlaTra.Tests
         {
             var form = Open();
             VersionPage(installed.Major + "." + (installed.Minor + 1));
-            string caption = null;
-            bool done = false;
-            Thread answer = new Thread(() =>
-            {
-                // Answers No to every box the form shows until the check has ended.
-                while (!Volatile.Read(ref done))
-                {
-                    Thread.Sleep(100);
-                    Form[] open = new Form[0];
-                    try { open = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)).ToArray(); }
-                    catch (InvalidOperationException) { }
-                    foreach (Form f in open)
-                    {
-                        if (!(f is global::LanlaTra.LanlaTra) && f.Visible && f.IsHandleCreated && !f.IsDisposed)
-                        {
-                            caption = f.Text;
-                            try { f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; })); }
-                            catch (InvalidOperationException) { }
-                        }
-                    }
-                }
-            });
-            answer.Start();
             CheckFromMenu(form);
-            Volatile.Write(ref done, true);
-            answer.Join();
-            Assert.Equal("Update Available", caption);
+            Assert.Equal(new[] { "Update Available" }, boxes);
+            Assert.DoesNotContain("Toolkit up to date", status);
         }
 
         [Fact]
