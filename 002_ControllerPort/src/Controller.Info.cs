@@ -137,9 +137,11 @@ namespace ControllerPort
                 }
                 if (BmsVars._DISP_Connected)
                 {
-                    r = _ReadVars(new Vars[] { part.BootRev, part.OriginalBootRev, part.OriginalPrgmRev, part.ProgramType, DispVars.PrgmRev }, BMS_Device.DISP);
+                    r = _ReadVars(new Vars[] { part.BootRev, part.OriginalBootRev, part.OriginalPrgmRev, part.ProgramType, DispVars.PrgmRev, part.SerialNum, part.BuildDate }, BMS_Device.DISP);
                     if (r != RESULT.PASS)
                         return r;
+                    DispVars._SerialNum = part.SerialNum.Value;
+                    DispVars._BuildDate = part.BuildDate.Value.Trim();
                     AllVars._DISPBootRev = part.BootRev.Value;
                     AllVars._DISPOriginalBootRev = part.OriginalBootRev.Value;
                     AllVars._DISPOriginalPrgmRev = part.OriginalPrgmRev.Value;
