@@ -118,7 +118,8 @@ namespace ControllerPort
 
         private void HandleThisDeviceRemoved(object sender, EventArgs e)
         {
-            if (OnControllerRemoved != null)
+            // a form already closed (the program ending) has nothing left to show the removal on
+            if (OnControllerRemoved != null && !IsDisposed && IsHandleCreated)
                 OnControllerRemoved(sender, e);
         }
     }
