@@ -234,7 +234,9 @@ namespace LanlaTra
         }
         private void OpenDocumentDepot()
         {
-            System.Diagnostics.Process.Start("http://docs.example/Doc_Depot.html");
+            // where the system has no program for web addresses, the address is shown instead
+            try { System.Diagnostics.Process.Start("http://docs.example/Doc_Depot.html"); }
+            catch (System.ComponentModel.Win32Exception) { Status(-1, RESULT.MISC, "Could not open http://docs.example/Doc_Depot.html"); }
         }
         /// <summary>
         /// Compares the standard linearization for throttleType with the curve the controller is

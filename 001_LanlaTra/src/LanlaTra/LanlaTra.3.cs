@@ -458,7 +458,8 @@ namespace LanlaTra
     }
     private void tutorialsToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      Process.Start("http://www.youtube.com/ExampleControls");
+      try { Process.Start("http://www.youtube.com/ExampleControls"); }
+      catch (System.ComponentModel.Win32Exception) { Status(-1, RESULT.MISC, "Could not open http://www.youtube.com/ExampleControls"); }
     }
     private void Help_CheckForUpdatesMI_Click(object sender, EventArgs e)
     {
