@@ -112,6 +112,32 @@ namespace LanlaTra.Tests
             }
         }
 
+        // Without valid user settings on the controller nothing is saved, and the message tells
+        // whether factory defaults are there.
+        [Fact]
+        public void SaveRefusesAControllerWithoutUserSettings()
+        {
+            string file = Path.Combine(dir, "none.txt");
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                Poke(ControllerForm.Controllers[0].AllVars.Var_GoodSet, 1);
+                ConnectedForm.Get<SaveFileDialog>(form, "SaveTxtDlg").FileName = file;
+                ConnectedForm.Call(form, "Set_Save");
+                Assert.False(File.Exists(file));
+                Assert.Equal("Cannot Store Settings.  Only Factory Default values are present on the controller", ConnectedForm.Get<Label>(form, "statusLbl").Text);
+
+                Poke(ControllerForm.Controllers[0].AllVars.Fact_GoodSet, 1);
+                ConnectedForm.Call(form, "Set_Save");
+                Assert.False(File.Exists(file));
+                Assert.Equal("Cannot Store Settings.  No Settings loaded into the controller", ConnectedForm.Get<Label>(form, "statusLbl").Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
         // CheckFile sorts a file of the controller's own type into its groups and refuses one made
         // for another type, telling it apart from other failures.
         [Fact]
