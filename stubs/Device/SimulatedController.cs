@@ -110,6 +110,8 @@ namespace ControllerPort
                 if (type == MachineType.NONE)
                     return;
                 Main = NewPart(type, PID);
+                if (type == MachineType.BMS || type == MachineType.BMS2)
+                    PutDataLog(Main, type);
                 if (type == MachineType.BMS)
                 {
                     BMS_Variables bms = new BMS_Variables(PID, Revision(type));
@@ -275,6 +277,98 @@ namespace ControllerPort
             PutInt(p, revAddr + 4, 1, 2);
             p.RamAtStart = (byte[])p.Ram.Clone();
             return p;
+        }
+
+        // The data log of a BMS or BMS2 that has run for a while: the log area at 0x08018000
+        // holds a header (area sequence number at [54..55], 0xFE at [57]) and the entries stacked
+        // above it, oldest first, each ending in its type byte, as the log translators read them
+        // back. A BMS entry has a fixed length per type and counts hours; a BMS2 entry carries its
+        // data, the data length and the minutes since the entry before, and the BMS2 header holds
+        // the totals and the minutes spent in each 10% band of charge. A BMS2 also keeps the
+        // totals of the batteries it ran before on the page at 0x0801F000 (96 bytes each).
+        private static void PutDataLog(Part p, MachineType type)
+        {
+            const int AmpHours = 100;
+            int rev = Revision(type);
+            byte[] revBytes = { (byte)(rev >> 24), (byte)(rev >> 16), (byte)(rev >> 8), (byte)rev };
+            List<byte> area = new List<byte>(new byte[58]);
+            area[54] = 1;
+            area[57] = 0xFE;
+            if (type == MachineType.BMS)
+            {
+                PutEntry(area, 2, 5);
+                PutEntry(area, 2, 1);
+                PutEntry(area, 6, 9, 0, revBytes[0], revBytes[1], revBytes[2], revBytes[3]);
+                for (int week = 0; week < 3; week++)
+                {
+                    int soc = 90 - 15 * week, low = soc - 20, cell = week % 4 + 1;
+                    int mv = 3000 + 6 * soc, full = 3000 + 6 * 100, capacity = AmpHours * 10;
+                    PutEntry(area, 8, 3, 168, (byte)(soc * 2), (byte)cell, (byte)(mv >> 8), (byte)mv, 18, (byte)(24 + week));
+                    PutEntry(area, 12, 2, 30, (byte)(capacity >> 8), (byte)capacity, (byte)(low * 2), 200, (byte)(full >> 8), (byte)full, (byte)cell, 20, (byte)(31 + week));
+                }
+            }
+            else
+            {
+                PutEntry(area, 8, 9, 0, 0, 4, revBytes[0], revBytes[1], revBytes[2], revBytes[3]);
+                uint[] totals = Cycles(3, AmpHours, area);
+                byte[] header = new byte[52];
+                for (int i = 0; i < 13; i++)
+                    Array.Copy(BitConverter.GetBytes(totals[i]), 0, header, 4 * i, 4);
+                for (int i = 0; i < header.Length; i++)
+                    area[i] = header[i];
+                byte[] prev = new byte[0x800];
+                for (int i = 0; i < prev.Length; i++)
+                    prev[i] = 0xFF;
+                for (int k = 0; k < 2; k++)
+                {
+                    byte[] name = Encoding.ASCII.GetBytes(("Battery " + (k + 1)).PadRight(32));
+                    Array.Copy(name, 0, prev, 96 * k, 32);
+                    uint[] t = Cycles(5 + 4 * k, AmpHours + 20 * k, null);
+                    for (int i = 0; i < t.Length; i++)
+                        Array.Copy(BitConverter.GetBytes(t[i]), 0, prev, 96 * k + 32 + 4 * i, 4);
+                }
+                Put(p, 0x0801F000, prev);
+            }
+            Put(p, 0x08018000, area.ToArray());
+        }
+
+        // One entry: the fields from the type byte down, stored below it
+        private static void PutEntry(List<byte> area, int length, params byte[] fromTypeDown)
+        {
+            byte[] e = new byte[length];
+            for (int k = 0; k < fromTypeDown.Length; k++)
+                e[length - 1 - k] = fromTypeDown[k];
+            area.AddRange(e);
+        }
+
+        // Charge cycles of a BMS2: each runs the battery down over some hours and charges it back
+        // to full in two. Writes a charge start and an end of charge entry per cycle when entries
+        // is given. Returns the totals: minutes, charges, amp hours charged, then the minutes in
+        // each 10% band of charge.
+        private static uint[] Cycles(int count, int ampHours, List<byte> entries)
+        {
+            uint[] totals = new uint[13];
+            for (int k = 0; k < count; k++)
+            {
+                int low = 55 - 10 * (k % 3), discharge = 360 + 120 * (k % 3), charge = 120;
+                uint charged = (uint)(ampHours * (100 - low) / 100);
+                int[][] legs = { new[] { 100, low, discharge }, new[] { low, 100, charge } };
+                foreach (int[] leg in legs)
+                    for (int m = 0; m < leg[2]; m++)
+                    {
+                        double soc = leg[0] + (leg[1] - leg[0]) * (m + 0.5) / leg[2];
+                        totals[3 + Math.Min(9, Math.Max(0, (int)Math.Ceiling(soc) - 1) / 10)]++;
+                    }
+                totals[0] += (uint)(discharge + charge);
+                totals[1]++;
+                totals[2] += charged;
+                if (entries != null)
+                {
+                    PutEntry(entries, 5, 1, (byte)(discharge >> 8), (byte)discharge, 1, (byte)(low * 2));
+                    PutEntry(entries, 7, 2, (byte)(charge >> 8), (byte)charge, 3, 200, (byte)(charged * 10 >> 8), (byte)(charged * 10));
+                }
+            }
+            return totals;
         }
 
         private static Part PartOf(Controller.BMS_Device device)

@@ -432,7 +432,9 @@ namespace LanlaTra
 
         private void GUI_SetVisible(Control cntrl, bool visible)
         {
-            if (cntrl.InvokeRequired)
+            // A control that has never been shown has no handle yet and reports no invoke needed
+            // under Mono; showing it off the UI thread would create its window on that thread.
+            if (cntrl.InvokeRequired || InvokeRequired)
             {
                 Invoke(new Action<Control, bool>(GUI_SetVisible), new object[] { cntrl, visible });
                 return;
