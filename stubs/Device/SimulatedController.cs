@@ -4,7 +4,8 @@
 // the variable tables), and serves the reports of Controller.Packets over a pseudo-terminal:
 // reads answer from the image, writes and page erases change it, a reset drops it off the port
 // and brings it back. The environment variable LANLATRA_SIM (XCT, SPM, BMS, BMS2 or NONE; XCT when
-// unset) chooses what is attached; Attach changes it at run time.
+// unset) chooses what is attached; Attach changes it at run time. A BMS or BMS2 holds a few
+// entries in its data log.
 using System;
 using System.Collections.Generic;
 using System.IO;
