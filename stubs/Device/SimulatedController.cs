@@ -72,9 +72,10 @@ namespace ControllerPort
         public static MachineType Type { get { return _Type; } }
 
         /// <summary>
-        /// Product ID the attached controller reports: 1 for XCT and SPM, 2 for BMS and BMS2
+        /// Product ID the attached controller reports: 1 for SPM, 2 for XCT, BMS and BMS2 (the XCT
+        /// keeps its settings where the PID 2 layout has its factory and user pages)
         /// </summary>
-        public static int PID { get { return _Type == MachineType.BMS || _Type == MachineType.BMS2 ? 2 : 1; } }
+        public static int PID { get { return _Type == MachineType.XCT || _Type == MachineType.BMS || _Type == MachineType.BMS2 ? 2 : 1; } }
 
         public static string DevicePath
         {

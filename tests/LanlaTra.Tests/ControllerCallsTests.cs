@@ -46,12 +46,12 @@ namespace LanlaTra.Tests
             return ControllerForm.Controllers[0];
         }
 
-        static byte[] Key(Controller c, string name)
+        internal static byte[] Key(Controller c, string name)
         {
             return (byte[])typeof(Controller).GetField(name, BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c);
         }
 
-        static void WriteEncrypted(string path, string text, byte[] key, byte[] iv)
+        internal static void WriteEncrypted(string path, string text, byte[] key, byte[] iv)
         {
             using (TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider { Key = key, IV = iv })
             using (FileStream fs = File.Create(path))
@@ -70,7 +70,7 @@ namespace LanlaTra.Tests
         }
 
         // one Intel HEX record
-        static string Record(byte type, ushort address, byte[] data)
+        internal static string Record(byte type, ushort address, byte[] data)
         {
             List<byte> b = new List<byte> { (byte)data.Length, (byte)(address >> 8), (byte)address, type };
             b.AddRange(data);
@@ -83,19 +83,19 @@ namespace LanlaTra.Tests
 
         static readonly byte[] Code = Enumerable.Range(0, 32).Select(i => (byte)(0xA0 ^ i * 5)).ToArray();
 
-        // An XCT main program: code at 0x08006100 and its revision at the end of the program area
+        // An XCT main program: code at 0x08006900 and its revision at the end of the program area
         static List<string> XctProgram(int revision)
         {
             List<string> hex = new List<string>();
             hex.Add(Record(4, 0, new byte[] { 0x08, 0x00 }));
-            hex.Add(Record(0, 0x6100, Code.Take(16).ToArray()));
-            hex.Add(Record(0, 0x6110, Code.Skip(16).ToArray()));
+            hex.Add(Record(0, 0x6900, Code.Take(16).ToArray()));
+            hex.Add(Record(0, 0x6910, Code.Skip(16).ToArray()));
             hex.Add(Record(4, 0, new byte[] { 0x08, 0x01 }));
             hex.Add(Record(0, 0xFFF0, BitConverter.GetBytes(revision).Concat(new byte[] { 1, 0 }).ToArray()));
             return hex;
         }
 
-        static string HexFile(IEnumerable<string> records)
+        internal static string HexFile(IEnumerable<string> records)
         {
             return string.Join("\r\n", records.Concat(new[] { Record(1, 0, new byte[0]) })) + "\r\n";
         }
@@ -174,7 +174,7 @@ namespace LanlaTra.Tests
 
             Assert.True(c.ProgramEither(file));
             Assert.False(c.BUSY);
-            Assert.Equal(Code, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006100, Code.Length));
+            Assert.Equal(Code, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006900, Code.Length));
             Assert.Equal(1013, BitConverter.ToInt32(SimulatedController.Peek(Controller.BMS_Device.NONE, 0x0801FFF0, 4), 0));
             Assert.Equal(1013, c.AllVars._PrgmRev);
             Assert.True(c.AllVars._ProgramMode);
@@ -197,7 +197,7 @@ namespace LanlaTra.Tests
         public void HexFilesThatDoNotFitAreRefused()
         {
             Controller c = Connect("XCT");
-            byte[] before = SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006000, 0x400);
+            byte[] before = SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 0x400);
             MethodInfo load = typeof(Controller).GetMethod("_LoadHexCode", BindingFlags.Instance | BindingFlags.NonPublic, null,
                 new[] { typeof(bool), typeof(bool), typeof(string), typeof(Controller.BMS_Device) }, null);
 
@@ -213,12 +213,12 @@ namespace LanlaTra.Tests
             File.WriteAllText(empty, "");
             Assert.False(c.ProgramEither(empty));
 
-            Assert.Equal(before, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006000, 0x400));
+            Assert.Equal(before, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 0x400));
             Assert.True(c.AllVars._ProgramMode);
         }
 
         // a program file of the data folder: version line, then one section per program
-        static string ProgramsFile(string version, params string[][] sections)
+        internal static string ProgramsFile(string version, params string[][] sections)
         {
             StringBuilder sb = new StringBuilder(version);
             foreach (string[] s in sections)
