@@ -327,7 +327,7 @@ namespace LanlaTra.Tests
             Assert.Equal("Yamaha", Encoding.ASCII.GetString(SimulatedController.Peek(Controller.BMS_Device.NONE, Address(x.Throttle_Type_Name), 16)).Trim());
         }
 
-        static uint Address(Vars v)
+        internal static uint Address(Vars v)
         {
             return (uint)typeof(Vars).GetProperty("Address", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(v);
         }

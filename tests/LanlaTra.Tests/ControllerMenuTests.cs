@@ -160,5 +160,209 @@ namespace LanlaTra.Tests
                 ConnectedForm.Close(form);
             }
         }
+
+        static byte[] Peek(Vars v)
+        {
+            return SimulatedController.Peek(Controller.BMS_Device.NONE, ControllerCallsTests.Address(v), v.NumBytes * v.ArrayLength);
+        }
+
+        static void Poke(Vars v, params byte[] data)
+        {
+            Assert.True(SimulatedController.Poke(Controller.BMS_Device.NONE, ControllerCallsTests.Address(v), data));
+        }
+
+        [Fact]
+        public void UpgradeWithNoProgramFilesLoadsNothing()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                ControllerForm.dataDir = dir + Path.DirectorySeparatorChar;
+                using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+                {
+                    Click(form, "Upgrade");
+                    Assert.Single(dialogs.Texts);
+                    Assert.StartsWith("This controller was programmed with special code", dialogs.Texts[0]);
+                }
+                Assert.Equal(1012, BitConverter.ToInt32(SimulatedController.Peek(Controller.BMS_Device.NONE, 0x0801FFF0, 4), 0));
+                Assert.Equal("V1.12", ConnectedForm.Get<Label>(form, "Left_CInfo_SRevLbl").Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void RevertLoadsTheChosenEarlierPrograms()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                WriteProgramFiles(ControllerForm.Controllers[0]);
+                // the older file's bootloader and main program
+                using (Dialogs dialogs = new Dialogs(DialogResult.Yes) { RevertBoot = new[] { 1, 0 }, RevertMain = new[] { 1, 0 } })
+                {
+                    Click(form, "Revert");
+                    Assert.Contains("V1005|V1004 / V1016|V1014", dialogs.Texts);
+                }
+                AssertFlash(1004, 1014);
+                Assert.Equal("Finished Reverting Program", Status(form));
+                Assert.Equal("V1.14", ConnectedForm.Get<Label>(form, "Left_CInfo_SRevLbl").Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void LoadHexLoadsAFileForThisTypeOnly()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                Controller c = ControllerForm.Controllers[0];
+                byte[] key = ControllerCallsTests.Key(c, "EncKey_Hex"), iv = ControllerCallsTests.Key(c, "EncIV_Hex");
+                string spm = Path.Combine(dir, "spm.hex"), xct = Path.Combine(dir, "xct.hex");
+                ControllerCallsTests.WriteEncrypted(spm, ControllerCallsTests.HexFile(XctHex("SPM-36225", false, 1015)), key, iv);
+                ControllerCallsTests.WriteEncrypted(xct, ControllerCallsTests.HexFile(XctHex("XCT-48400", false, 1015)), key, iv);
+                OpenFileDialog dlg = ConnectedForm.Get<OpenFileDialog>(form, "LoadHexDlg");
+
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    dlg.FileName = spm;
+                    ConnectedForm.Call(form, "ControllerMenu_LoadHex");
+                    Assert.Equal(new[] { "Failed to Load Hex File" }, dialogs.Texts);
+                }
+                Assert.Equal(1012, BitConverter.ToInt32(SimulatedController.Peek(Controller.BMS_Device.NONE, 0x0801FFF0, 4), 0));
+
+                dlg.FileName = xct;
+                ConnectedForm.Call(form, "ControllerMenu_LoadHex");
+                Assert.Equal(Code(1015), SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006900, 32));
+                Assert.Equal("Finished Loading Hex File", Status(form));
+                Assert.Equal("V1.15", ConnectedForm.Get<Label>(form, "Left_CInfo_SRevLbl").Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void ResetRestartsTheController()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                XCT_Variables x = ControllerForm.Controllers[0].XctVars;
+                Poke(x.Fan_On, 1);
+                Click(form, "Reset");
+                Assert.Equal(new byte[] { 0 }, Peek(x.Fan_On));
+                Assert.Equal("Controller Reset", Status(form));
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void RestoreDefaultsPutsFactoryValuesIntoTheUserSettings()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                Controller c = ControllerForm.Controllers[0];
+                Poke(c.XctVars.F_AnalogInputs_Threshold, BitConverter.GetBytes((ushort)250));
+                c.XctVars.AnalogInputs_Threshold.Value = 300;
+                Assert.True(c.WriteVar(c.XctVars.AnalogInputs_Threshold));
+                using (new Dialogs(DialogResult.Yes))
+                    Click(form, "RestoreDefaults");
+                Assert.Equal(BitConverter.GetBytes((ushort)250), Peek(c.XctVars.AnalogInputs_Threshold));
+                Assert.Equal("Factory defaults restored", Status(form));
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void SaveAllSettingsWritesTheSettingsFile()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                Controller c = ControllerForm.Controllers[0];
+                c.XctVars.Throttle_Type.Value = 7;
+                c.XctVars.AnalogInputs_Threshold.Value = 280;
+                Assert.True(c.WriteVars(c.XctVars.Throttle_Type, c.XctVars.AnalogInputs_Threshold));
+                string file = Path.Combine(dir, "UserVars.txt");
+                ConnectedForm.Get<SaveFileDialog>(form, "SaveTxtDlg").FileName = file;
+                ConnectedForm.Call(form, "ControllerMenu_SaveSettings");
+                Assert.Equal("Settings Saved", Status(form));
+
+                c.XctVars.Throttle_Type.Value = 0;
+                c.XctVars.AnalogInputs_Threshold.Value = 0;
+                Vars[] vars;
+                bool wrongType;
+                Assert.True(c.ListVars_Enc(file, out vars, out wrongType));
+                Assert.Contains(c.XctVars.Throttle_Type, vars);
+                Assert.Equal(7, c.XctVars.Throttle_Type.Value);
+                Assert.Equal(280, c.XctVars.AnalogInputs_Threshold.Value);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void SaveAllSettingsRefusesWhenOnlyFactoryValuesArePresent()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                Poke(ControllerForm.Controllers[0].AllVars.Var_GoodSet, 0xFF, 0xFF);
+                string file = Path.Combine(dir, "UserVars.txt");
+                ConnectedForm.Get<SaveFileDialog>(form, "SaveTxtDlg").FileName = file;
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    ConnectedForm.Call(form, "ControllerMenu_SaveSettings");
+                    Assert.Equal(new[] { "Cannot Save Settings.  Only Factory Default values are present on the controller" }, dialogs.Texts);
+                }
+                Assert.False(File.Exists(file));
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
+        [Fact]
+        public void TestFanTurnsTheFanOnOnlyWithKeyswitchOn()
+        {
+            var form = ConnectedForm.Open("XCT");
+            try
+            {
+                XCT_Variables x = ControllerForm.Controllers[0].XctVars;
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    Click(form, "Fan");
+                    Assert.Equal(new[] { "Cannot Turn on the Fan Without KSI On" }, dialogs.Texts);
+                }
+                Assert.Equal(new byte[] { 0 }, Peek(x.Fan_On));
+
+                Poke(x.Keyswitch_Input, 1);
+                Click(form, "Fan");
+                Assert.Equal(new byte[] { 1 }, Peek(x.Fan_On));
+                Assert.Equal("Fan Turned On", Status(form));
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
     }
 }
