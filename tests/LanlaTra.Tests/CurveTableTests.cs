@@ -6,6 +6,8 @@ using Xunit;
 
 namespace LanlaTra.Tests
 {
+    // Windows of the tests are built one at a time: this shares the collection of the form tests.
+    [Collection("Simulated controller")]
     public class CurveTableTests
     {
         [Fact]
