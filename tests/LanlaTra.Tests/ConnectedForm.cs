@@ -60,11 +60,13 @@ namespace LanlaTra.Tests
             Assert.True(done(), "timed out");
         }
 
-        // Waits until the form's work threads (the field t) have ended.
+        // Waits until the form's work threads (the field t, the file reader and the update and
+        // news checks) have ended.
         public static void Idle(Form form)
         {
             Thread[] t = Get<Thread[]>(form, "t");
-            Wait(() => Array.TrueForAll(t, th => th == null || !th.IsAlive));
+            Wait(() => Array.TrueForAll(t, th => th == null || !th.IsAlive) && Array.TrueForAll(new[] { "readFile", "CheckForUpdatesT", "CheckForNewsT" },
+                name => Get<Thread>(form, name) == null || !Get<Thread>(form, name).IsAlive));
         }
 
         // A member of the form (a control, menu item or field) by name.
