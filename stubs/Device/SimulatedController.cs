@@ -258,6 +258,9 @@ namespace ControllerPort
                     PutInt(p, s.SpeedSensor.Address, 1, 1);
                     PutInt(p, s.HasUser1.Address, 1, 1);
                 }
+                // the throttle it is set to (1 = 0-5k 2 wire), in the factory and the user settings
+                foreach (Var_u8 tt in x != null ? new[] { x.F_Throttle_Type, x.Throttle_Type } : new[] { s.F_Throttle_Type, s.Throttle_Type })
+                    PutInt(p, tt.Address, 1, 1);
             }
             Put(p, all.BuildDate.Address, Encoding.ASCII.GetBytes("2026-03-02".PadRight(all.BuildDate.ArrayLength)));
             PutInt(p, all.SerialNum.Address, 100000 + (int)type * 1000 + 17, 4);

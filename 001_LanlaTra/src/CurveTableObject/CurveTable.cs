@@ -1747,6 +1747,8 @@ namespace CurveTableObject {
                 // Only the selected line is shown in the table. RowCount is forced to MaxPoints,
                 // visible points fill the rows in order, and the remaining rows are blanked.
                 if (UpdateTable && i == SelectedLine) {
+                    // The table is filled on the UI thread; the work threads read the points too.
+                    MethodInvoker fill = () => {
                     tableDgv.RowCount = MaxPoints;
                     int count = 0;
                     for (int j = 0; j < ListPoints.Length; j++) {
@@ -1761,6 +1763,8 @@ namespace CurveTableObject {
                         tableDgv.Rows[count].Cells[1].Value = "";
                     }
                     CT_Dgv_Update();
+                    };
+                    if (tableDgv.InvokeRequired) { tableDgv.Invoke(fill); } else { fill(); }
                 }
 
                 // Writes back the sorted array; without this the line would keep the unsorted

@@ -39,7 +39,7 @@ namespace LanlaTra
             WarningLbl.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
             WarningLbl.Location = new Point(12, 12);
             WarningLbl.Name = "WarningLbl";
-            WarningLbl.Size = new Size(360, 90);
+            WarningLbl.Size = new Size(360, 120);
             WarningLbl.TabIndex = 0;
             WarningLbl.Text = "The controller output is inhibited while the throttle is calibrated. " +
                 "Make sure the vehicle is safely raised or its drive wheels are off the ground, " +
@@ -47,7 +47,7 @@ namespace LanlaTra
 
             // YesBtn
             YesBtn.DialogResult = DialogResult.Yes;
-            YesBtn.Location = new Point(216, 112);
+            YesBtn.Location = new Point(216, 142);
             YesBtn.Name = "YesBtn";
             YesBtn.Size = new Size(75, 23);
             YesBtn.TabIndex = 1;
@@ -56,7 +56,7 @@ namespace LanlaTra
 
             // NoBtn
             NoBtn.DialogResult = DialogResult.No;
-            NoBtn.Location = new Point(297, 112);
+            NoBtn.Location = new Point(297, 142);
             NoBtn.Name = "NoBtn";
             NoBtn.Size = new Size(75, 23);
             NoBtn.TabIndex = 2;
@@ -68,7 +68,7 @@ namespace LanlaTra
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             CancelButton = NoBtn;
-            ClientSize = new Size(384, 147);
+            ClientSize = new Size(384, 177);
             Controls.Add(NoBtn);
             Controls.Add(YesBtn);
             Controls.Add(WarningLbl);

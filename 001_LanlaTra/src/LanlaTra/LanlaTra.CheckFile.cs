@@ -43,16 +43,12 @@ namespace LanlaTra {
 			if(type == MachineType.SPM) {
 				var spm = controller.SpmVars;
 				throttleVars = new Vars[] { spm.Throttle_Type, spm.Throttle_Type_Name, spm.Throttle_Rate, spm.Throttle_Rate_Max,
-					spm.HPD, spm.Relay_Off_At_Zero, spm.V_Table_Pointer, spm.V_Table_Data, spm.I_Table_Pointer, spm.I_Table_Data,
-					spm.ABS_HPD_Offset, spm.ABS_Slope, spm.ABS_Differential, spm.ABS_Lo_Throt_Min, spm.ABS_Lo_Throt_Max,
-					spm.ABS_Hi_Throt_Min, spm.ABS_Hi_Throt_Max, spm.ABS_Throt_Min, spm.ABS_Throt_Max };
+					spm.HPD, spm.Relay_Off_At_Zero, spm.V_Table_Pointer, spm.V_Table_Data, spm.I_Table_Pointer, spm.I_Table_Data };
 			}
 			else if(type == MachineType.XCT) {
 				var xct = controller.XctVars;
 				throttleVars = new Vars[] { xct.Throttle_Type, xct.Throttle_Type_Name, xct.HPD,
-					xct.V_Table_Pointer, xct.V_Table_Data, xct.I_Table_Pointer, xct.I_Table_Data,
-					xct.ABS_HPD_Offset, xct.ABS_Slope, xct.ABS_Differential, xct.ABS_Lo_Throt_Min, xct.ABS_Lo_Throt_Max,
-					xct.ABS_Hi_Throt_Min, xct.ABS_Hi_Throt_Max, xct.ABS_Throt_Min, xct.ABS_Throt_Max };
+					xct.V_Table_Pointer, xct.V_Table_Data, xct.I_Table_Pointer, xct.I_Table_Data };
 			}
 			// For BMS and BMS2, throttleVars stays null, NameIn never matches, and Throttle comes
 			// back null.
