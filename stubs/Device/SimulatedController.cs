@@ -234,7 +234,7 @@ namespace ControllerPort
             }
 
             ALL_Variables all = new ALL_Variables(pid);
-            string model = type == MachineType.XCT ? "XCT-48400" : type == MachineType.SPM ? "SPM-36225" : type == MachineType.BMS ? "BMS-16" : type == MachineType.BMS2 ? "BMS2-48" : type == MachineType.CM ? "CM-8" : "DISP-1";
+            string model = type == MachineType.XCT ? "XCT-48400" : type == MachineType.SPM ? "SPM-48225" : type == MachineType.BMS ? "BMS-16" : type == MachineType.BMS2 ? "BMS2-48" : type == MachineType.CM ? "CM-8" : "DISP-1";
             Put(p, all.Model.Address, Encoding.ASCII.GetBytes(model.PadRight(all.Model.ArrayLength)));
             // the header of a motor controller: rating from the model number (volts, then amps),
             // every input and output fitted, every throttle type allowed
