@@ -3,8 +3,10 @@
 // backup registers, with its identity and revisions where _GetInfo reads them and defaults for
 // the variable tables), and serves the reports of Controller.Packets over a pseudo-terminal:
 // reads answer from the image, writes and page erases change it, a reset drops it off the port
-// and brings it back. The environment variable LANLATRA_SIM (XCT, SPM, BMS, BMS2 or NONE; XCT when
-// unset) chooses what is attached; Attach changes it at run time.
+// and brings it back. What it measures (battery and cell voltages, current, charge) changes by
+// itself while it runs; a battery manager comes set up for its pack. The environment variable
+// LANLATRA_SIM (XCT, SPM, BMS, BMS2 or NONE; XCT when unset) chooses what is attached; Attach
+// changes it at run time.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,6 +56,8 @@ namespace ControllerPort
         private static Part[] CellManagers = new Part[32];
         private static volatile bool _Present;
         private static Session Current;
+        private static int AttachedAt;
+        private static object Table;
 
         /// <summary>
         /// When true the controller takes requests but does not answer them
@@ -110,6 +114,9 @@ namespace ControllerPort
                 if (type == MachineType.NONE)
                     return;
                 Main = NewPart(type, PID);
+                AttachedAt = Environment.TickCount;
+                int rev = Revision(type);
+                Table = type == MachineType.XCT ? new XCT_Variables(PID, rev) : type == MachineType.SPM ? new SPM_Variables(PID, rev) : type == MachineType.BMS ? (object)new BMS_Variables(PID, rev) : new BMS2_Variables(PID, rev);
                 if (type == MachineType.BMS)
                 {
                     BMS_Variables bms = new BMS_Variables(PID, Revision(type));
@@ -234,7 +241,7 @@ namespace ControllerPort
             }
 
             ALL_Variables all = new ALL_Variables(pid);
-            string model = type == MachineType.XCT ? "XCT-48400" : type == MachineType.SPM ? "SPM-36225" : type == MachineType.BMS ? "BMS-16" : type == MachineType.BMS2 ? "BMS2-48" : type == MachineType.CM ? "CM-8" : "DISP-1";
+            string model = type == MachineType.XCT ? "XCT-48400" : type == MachineType.SPM ? "SPM-48225" : type == MachineType.BMS ? "BMS-16" : type == MachineType.BMS2 ? "BMS2-48" : type == MachineType.CM ? "CM-8" : "DISP-1";
             Put(p, all.Model.Address, Encoding.ASCII.GetBytes(model.PadRight(all.Model.ArrayLength)));
             // the header of a motor controller: rating from the model number (volts, then amps),
             // every input and output fitted, every throttle type allowed
@@ -259,6 +266,20 @@ namespace ControllerPort
                     PutInt(p, s.HasUser1.Address, 1, 1);
                 }
             }
+            // a battery manager is set up for its pack, factory and user settings alike: the cells
+            // its four cell managers (a BMS2 its 24 inputs) measure, and the dead, under and
+            // regulation voltages of a lithium iron phosphate cell
+            if (type == MachineType.BMS || type == MachineType.BMS2)
+            {
+                object[] pack = { type == MachineType.BMS ? "Total_Cells" : "Profile_Cell_Count", type == MachineType.BMS ? 32 : 24, "CM_Expected", 4, "Cell_DeadV", 2800, "Cell_UV", 3000, "Cell_RegV", 3600 };
+                foreach (string prefix in new[] { "", "F_" })
+                    for (int i = 0; i < pack.Length; i += 2)
+                    {
+                        FieldInfo f = tables[0].GetType().GetField(prefix + pack[i]);
+                        if (f != null)
+                            PutInt(p, ((Vars)f.GetValue(tables[0])).Address, (int)pack[i + 1], ((Vars)f.GetValue(tables[0])).NumBytes);
+                    }
+            }
             Put(p, all.BuildDate.Address, Encoding.ASCII.GetBytes("2026-03-02".PadRight(all.BuildDate.ArrayLength)));
             PutInt(p, all.SerialNum.Address, 100000 + (int)type * 1000 + 17, 4);
             PutInt(p, all.OriginalBootRev.Address, 1001, 4);
@@ -275,6 +296,53 @@ namespace ControllerPort
             PutInt(p, revAddr + 4, 1, 2);
             p.RamAtStart = (byte[])p.Ram.Clone();
             return p;
+        }
+
+        // What a running controller measures changes by itself. Here the battery discharges over
+        // a minute and starts again: each cell falls from 3.400 V to 3.200 V (the cells of a group
+        // of eight 5 mV apart), the battery voltage follows the cells (16 on a motor controller),
+        // the state of charge falls from 100% to 20%, the current rises from 5 A to 10 A. Written
+        // to RAM before each read, so the RAM holds what the last read returned.
+        private static void Measure()
+        {
+            double phase = ((Environment.TickCount - AttachedAt) & int.MaxValue) % 60000 / 60000.0;
+            int[] cells = new int[_Type == MachineType.BMS ? 32 : 24];
+            int sum = 0;
+            for (int i = 0; i < cells.Length; i++)
+                sum += cells[i] = 3400 - (int)(200 * phase) - 5 * (i % 8);
+            int soc = 1000 - (int)(800 * phase), amps = 50 + (int)(50 * phase);
+            if (_Type == MachineType.XCT || _Type == MachineType.SPM)
+            {
+                XCT_Variables x = Table as XCT_Variables;
+                SPM_Variables s = Table as SPM_Variables;
+                PutInt(Main, x != null ? x.BPlus_Volts.Address : s.BPlus_Volts.Address, 16 * cells[0] / 100, 2);
+                PutInt(Main, x != null ? x.Output_Amps.Address : s.Output_Amps.Address, amps, 4);
+                if (x != null)
+                    PutInt(Main, x.State_Of_Charge.Address, soc, 2);
+            }
+            else if (_Type == MachineType.BMS)
+            {
+                BMS_Variables b = (BMS_Variables)Table;
+                Vars[] cm = { b.CM0_CellV, b.CM1_CellV, b.CM2_CellV, b.CM3_CellV };
+                for (int i = 0; i < cells.Length; i++)
+                    PutInt(Main, cm[i / 8].Address + (uint)(2 * (i % 8)), cells[i], 2);
+                PutInt(Main, b.Cell_LowestV.Address, cells[7], 2);
+                PutInt(Main, b.Cell_HighestV.Address, cells[0], 2);
+                PutInt(Main, b.B_Plus_Volts.Address, sum / 100, 2);
+                PutInt(Main, b.State_Of_Charge.Address, soc, 2);
+                PutInt(Main, b.Discharge_I_Current.Address, amps * 10, 2);
+            }
+            else if (_Type == MachineType.BMS2)
+            {
+                BMS2_Variables b = (BMS2_Variables)Table;
+                for (int i = 0; i < cells.Length; i++)
+                    PutInt(Main, b.Cell_Volts_0_23.Address + (uint)(2 * i), cells[i], 2);
+                PutInt(Main, b.Cells_Min_Voltage.Address, cells[7], 2);
+                PutInt(Main, b.Cells_Max_Voltage.Address, cells[0], 2);
+                PutInt(Main, b.B_Plus_Volts.Address, sum, 4);
+                PutInt(Main, b.SOC_Percent.Address, soc, 2);
+                PutInt(Main, b.Battery_Current.Address, amps * 100, 4);
+            }
         }
 
         private static Part PartOf(Controller.BMS_Device device)
@@ -333,6 +401,8 @@ namespace ControllerPort
                     switch (request[Packet.Command])
                     {
                         case Packet.READ:
+                            if (parts[0] == Main)
+                                Measure();
                             int offset;
                             byte[] mem = parts[0].Find(address, count, out offset);
                             if (count > Packet.MaxRead)

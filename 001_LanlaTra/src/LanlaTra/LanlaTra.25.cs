@@ -689,9 +689,9 @@ namespace LanlaTra
 					}
 					// The Bad Vars Code is read as a value only from program revision 1107 on, or
 					// on SR units. Otherwise the data line carries "N/A".
+                    theDataTitleLine += ";Bad Vars Code";
 					if(Controllers[MonitorControllerNum].AllVars._PrgmRev >= 1107 || Controllers[MonitorControllerNum].SpmVars._IsSR == true)
 					{
-                        theDataTitleLine += ";Bad Vars Code";
                         theVar = Controllers[MonitorControllerNum].SpmVars.Bad_Vars_Code.Value;
 						// A code of 0 hides the panel and logs 0. Any other code shows the panel
 						// with that number.
@@ -2993,8 +2993,8 @@ namespace LanlaTra
                     GUI_SetText(MonBMS_TemperatureLbl, theVarString);
 
                     theDataTitleLine += ";Pack Min Temperature;Pack Max Temperature";
-                    theVarString = String.Format(";{0:F1} {1}", Controllers[MonitorControllerNum].Bms2Vars.Lowest_Pack_Temperature.ConvertToReal(), Controllers[MonitorControllerNum].Bms2Vars.Lowest_Pack_Temperature.UnitLabel);
-                    theVarStringD = String.Format(";{0:F1} {1}", Controllers[MonitorControllerNum].Bms2Vars.Highest_Pack_Temperature.ConvertToReal(), Controllers[MonitorControllerNum].Bms2Vars.Highest_Pack_Temperature.UnitLabel);
+                    theVarString = String.Format("{0:F1} {1}", Controllers[MonitorControllerNum].Bms2Vars.Lowest_Pack_Temperature.ConvertToReal(), Controllers[MonitorControllerNum].Bms2Vars.Lowest_Pack_Temperature.UnitLabel);
+                    theVarStringD = String.Format("{0:F1} {1}", Controllers[MonitorControllerNum].Bms2Vars.Highest_Pack_Temperature.ConvertToReal(), Controllers[MonitorControllerNum].Bms2Vars.Highest_Pack_Temperature.UnitLabel);
                     theDataLine += ";" + theVarString + ";" + theVarStringD;
 
                     theDataTitleLine += ";Output Status;Output Code; Last Output Code";
