@@ -11,8 +11,9 @@ using Xunit;
 
 namespace LanlaTra.Tests
 {
-    // The update and news checks the main form runs at start-up, against the stand-in update
-    // server (stubs/UpdateServer) on a free loopback port, serving pages each test writes.
+    // The main form's update check (Help > Check for Updates) and its start-up news check, against
+    // the stand-in update server (stubs/UpdateServer) on a free loopback port, serving pages each
+    // test writes.
     [Collection("Simulated controller")]
     public class UpdateCheckTests : IDisposable
     {
