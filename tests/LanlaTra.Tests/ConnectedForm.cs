@@ -41,6 +41,11 @@ namespace LanlaTra.Tests
         public static void Close(Form form)
         {
             Idle(form);
+            // The form's timers are static: the next form must not tick into this one.
+            foreach (FieldInfo f in form.GetType().GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(System.Windows.Forms.Timer))
+                    foreach (string tick in new[] { "ABSThrot_Tick", "StatusTimer_Tick", "UpdateMonitor_Tick", "UpdateThrottle_Tick" })
+                        ((System.Windows.Forms.Timer)f.GetValue(null)).Tick -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, tick);
             form.Close();
             form.Dispose();
             Clear();

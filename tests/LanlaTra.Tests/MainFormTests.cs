@@ -11,17 +11,9 @@ namespace LanlaTra.Tests
         [Fact]
         public void WithNothingConnectedTheFormOpensWithoutDeviceTabs()
         {
-            for (int i = 0; i < ControllerForm.Controllers.Length; i++)
+            var form = ConnectedForm.Open("NONE");
+            try
             {
-                if (ControllerForm.Controllers[i] != null)
-                    ControllerForm.Controllers[i].Dispose();
-                ControllerForm.Controllers[i] = null;
-            }
-            SimulatedController.Attach("NONE");
-
-            using (var form = new global::LanlaTra.LanlaTra())
-            {
-                Application.DoEvents();
                 var mainTc = (TabControl)form.Controls.Find("MainTc", true)[0];
                 var model = (Label)form.Controls.Find("Left_CInfo_ModelLbl", true)[0];
 
@@ -31,6 +23,10 @@ namespace LanlaTra.Tests
                 Assert.True(mainTc.Visible);
                 Assert.Empty(mainTc.TabPages);
                 Assert.Equal("-", model.Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
             }
         }
     }

@@ -88,12 +88,7 @@ namespace LanlaTra.Tests
         // checks to end.
         static global::LanlaTra.LanlaTra Open()
         {
-            ConnectedForm.Clear();
-            SimulatedController.Attach("NONE");
-            var form = new global::LanlaTra.LanlaTra();
-            form.Show();
-            ConnectedForm.Wait(() => !ConnectedForm.Get<Thread>(form, "CheckForUpdatesT").IsAlive && !ConnectedForm.Get<Thread>(form, "CheckForNewsT").IsAlive);
-            return form;
+            return ConnectedForm.Open("NONE");
         }
 
         // Help > Check for Updates on the open form (its start-up check found no version page).
