@@ -23,27 +23,9 @@ namespace LanlaTra.Tests
 
         public void Dispose()
         {
-            Clear();
+            ConnectedForm.Clear();
             SimulatedController.Attach("NONE");
             Directory.Delete(dir, true);
-        }
-
-        static void Clear()
-        {
-            for (int i = 0; i < ControllerForm.Controllers.Length; i++)
-            {
-                if (ControllerForm.Controllers[i] != null)
-                    ControllerForm.Controllers[i].Dispose();
-                ControllerForm.Controllers[i] = null;
-            }
-        }
-
-        static Controller Connect(string type)
-        {
-            Clear();
-            SimulatedController.Attach(type);
-            Assert.True(USB_Device.FindDevice(0x04D8, SimulatedController.PID));
-            return ControllerForm.Controllers[0];
         }
 
         internal static byte[] Key(Controller c, string name)
@@ -103,7 +85,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void SettingsSavedToFileLoadBack()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             XCT_Variables x = c.XctVars;
             x.Throttle_Type.Value = 7;
             x.Throttle_Type_Name.Value = "Club Car";
@@ -140,10 +122,10 @@ namespace LanlaTra.Tests
         [Fact]
         public void SettingsFileOfAnotherTypeIsRefused()
         {
-            Controller bms2 = Connect("BMS2");
+            Controller bms2 = ControllerPortTests.Connect("BMS2");
             string file = Path.Combine(dir, "Bms2Vars.txt");
             Assert.True(bms2.SaveConfig_Enc(file, bms2.Bms2Vars.KSI_Left_On_Time));
-            Controller xct = Connect("XCT");
+            Controller xct = ControllerPortTests.Connect("XCT");
             Vars[] fileVars;
             bool wrongType;
             Assert.False(xct.ListVars_Enc(file, out fileVars, out wrongType));
@@ -153,7 +135,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void SnapshotIsWrittenAndReadsBack()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             c.XctVars.Throttle_Type.Value = 9;
             Assert.True(c.WriteVar(c.XctVars.Throttle_Type));
             string file = Path.Combine(dir, "Snapshot.txt");
@@ -168,7 +150,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void ProgramEitherLoadsHexFileIntoFlash()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             string file = Path.Combine(dir, "program.hex");
             WriteEncrypted(file, HexFile(XctProgram(1013)), Key(c, "EncKey_Hex"), Key(c, "EncIV_Hex"));
 
@@ -183,7 +165,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void ProgramOfOneBlockLoads()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             byte[] data = Code.Take(16).Concat(BitConverter.GetBytes(1014)).Concat(new byte[] { 1, 0 }).ToArray();
             string file = Path.Combine(dir, "small.hex");
             WriteEncrypted(file, HexFile(new[] { Record(4, 0, new byte[] { 0x08, 0x01 }), Record(0, 0xFFE0, data) }), Key(c, "EncKey_Hex"), Key(c, "EncIV_Hex"));
@@ -196,7 +178,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void HexFilesThatDoNotFitAreRefused()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             byte[] before = SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 0x400);
             MethodInfo load = typeof(Controller).GetMethod("_LoadHexCode", BindingFlags.Instance | BindingFlags.NonPublic, null,
                 new[] { typeof(bool), typeof(bool), typeof(string), typeof(Controller.BMS_Device) }, null);
@@ -233,7 +215,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void CheckProgramFindsTheNewestProgramOfTheFolder()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             string type = c.AllVars._ProgramType.ToString();
             string prog = HexFile(XctProgram(1)).TrimEnd();
             byte[] key = Key(c, "EncKey_Hex"), iv = Key(c, "EncIV_Hex");
@@ -264,7 +246,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void NewerFieldMapOfTheSameNameIsFoundAndWritten()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             XCT_Variables x = c.XctVars;
             short[] table = Enumerable.Range(0, 16).Select(i => (short)(i * 300)).ToArray();
             x.F_Table_Name.Value = "UNIMAP 3";
@@ -290,7 +272,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void BmsDataLogSavedReadsBackFromFile()
         {
-            Controller c = Connect("BMS");
+            Controller c = ControllerPortTests.Connect("BMS");
             // log area: header with 0xFE at [57], then one weekly entry read from its type byte down
             byte[] page = Enumerable.Repeat((byte)0xFF, 0x100).ToArray();
             for (int i = 0; i < 57; i++)
@@ -313,7 +295,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void RestoreFactoryDefaultsCopiesFactoryIntoUserSettings()
         {
-            Controller c = Connect("XCT");
+            Controller c = ControllerPortTests.Connect("XCT");
             XCT_Variables x = c.XctVars;
             Assert.True(SimulatedController.Poke(Controller.BMS_Device.NONE, Address(x.F_Throttle_Type), new byte[] { 5 }));
             byte[] lin = Enumerable.Range(0, 32).Select(i => (byte)(i % 2 == 0 ? i * 3 : 0)).ToArray();
@@ -335,7 +317,7 @@ namespace LanlaTra.Tests
         [Fact]
         public void ClearAutoCalClearsTheBackupRegisters()
         {
-            Controller c = Connect("SPM");
+            Controller c = ControllerPortTests.Connect("SPM");
             byte[] cal = Enumerable.Range(1, 20).Select(i => (byte)i).ToArray();
             Assert.True(SimulatedController.Poke(Controller.BMS_Device.NONE, 0x40006C00, cal));
             Assert.True(c.ReadVars(c.SpmVars.BKP_Throttle_Minima));

@@ -21,19 +21,9 @@ namespace LanlaTra.Tests
             throw new MissingMethodException(name);
         }
 
-        static void Clear()
+        internal static Controller Connect(string type)
         {
-            for (int i = 0; i < ControllerForm.Controllers.Length; i++)
-            {
-                if (ControllerForm.Controllers[i] != null)
-                    ControllerForm.Controllers[i].Dispose();
-                ControllerForm.Controllers[i] = null;
-            }
-        }
-
-        static Controller Connect(string type)
-        {
-            Clear();
+            ConnectedForm.Clear();
             SimulatedController.Attach(type);
             Assert.True(USB_Device.FindDevice(0x04D8, SimulatedController.PID));
             return ControllerForm.Controllers[0];
@@ -41,14 +31,14 @@ namespace LanlaTra.Tests
 
         public void Dispose()
         {
-            Clear();
+            ConnectedForm.Clear();
             SimulatedController.Attach("NONE");
         }
 
         [Fact]
         public void FormFindsControllerWhenItOpens()
         {
-            Clear();
+            ConnectedForm.Clear();
             SimulatedController.Attach("XCT");
             using (ManualResetEvent arrived = new ManualResetEvent(false))
             using (ControllerForm form = new ControllerForm())
