@@ -119,7 +119,9 @@ namespace BattGaugeObject
             g.DrawLine(linePen, (int)(w * .8), 2, (int)(w * .2), 2);
 
             // The shaped image is centred in the control.
+            g.Dispose();
             e.Graphics.DrawImage(b,(Width - w)/2, (Height - h)/2, w, h);
+            b.Dispose();
         }
     }
 }
