@@ -438,6 +438,8 @@ namespace CellGraphObject
 
             // The frame is built in a bitmap and copied to the screen in one call.
             e.Graphics.DrawImage(b, 0, 0, Width, Height);
+            g.Dispose();
+            b.Dispose();
         }
 
         private void CellGraph_MouseLeave(object sender, EventArgs e)
