@@ -496,11 +496,23 @@ namespace LanlaTra
 
         private void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 if (System.IO.File.Exists(InstallerFile))
                 {
                     System.IO.File.Delete(InstallerFile);
+                }
+                if (e.Error != null)
+                {
+                    if (updateDb.InvokeRequired)
+                    {
+                        this.Invoke(new Action(() => { updateDb.Close(); }));
+                    }
+                    else
+                    {
+                        updateDb.Close();
+                    }
+                    GUI_SetText(statusLbl, "Failed to download Toolkit Update");
                 }
                 return;
             }
