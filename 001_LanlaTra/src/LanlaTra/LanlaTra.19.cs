@@ -971,7 +971,7 @@ namespace LanlaTra
 			EngFactory_ReadBtn.TabIndex = 1;
 			EngFactory_ReadBtn.Text = "Read All";
 			EngFactory_ReadBtn.UseVisualStyleBackColor = false;
-			EngFactory_ReadBtn.MouseCaptureChanged += EngFactory_ReadBtn_Click;
+			EngFactory_ReadBtn.Click += EngFactory_ReadBtn_Click;
 			// 
 			// EngFactory_WriteBtn
 			// 
