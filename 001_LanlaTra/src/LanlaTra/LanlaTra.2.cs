@@ -293,7 +293,7 @@ namespace LanlaTra
         /// <summary>
         /// threaded
         /// </summary>
-        private bool MonitorRunning { get { return (Mon_Running && Throt_Running); } }
+        private bool MonitorRunning { get { return (Mon_Running || Throt_Running); } }
 
         /// <summary>
         /// File Menu -> Exit click
