@@ -440,12 +440,13 @@ namespace LanlaTra
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
     /// <summary>
-    /// Unlike the other workers this one does not wait for the monitor or busy flag before reading
+    /// Like the other workers this one waits for the monitor and busy flag to clear before reading
     /// from the controller.
     /// </summary>
     private void HelpMenu_Snapshot()
     {
       int cont_num = ControllerNum;
+      while (MonitorRunning || Controllers[cont_num].BUSY) Thread.Sleep(5);
       Status(cont_num, RESULT.WORKING, "Taking a Snapshot...");
 
       if (!Controllers[cont_num].ControllerSnapshot_Enc(SaveTxtDlg.FileName))
