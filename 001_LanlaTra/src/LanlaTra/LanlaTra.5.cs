@@ -608,6 +608,8 @@ namespace LanlaTra
         {
             var i = ControllerNum;
 
+            while (MonitorRunning) Thread.Sleep(50);
+
             ClearBtnErrors();
             Status(i, RESULT.WRITING, "Refreshing Absolute Throttle Settings");
             GUI_SetBackColor(ABS_RefreshBtn, Color.CornflowerBlue);
@@ -648,10 +650,17 @@ namespace LanlaTra
         {
             var i = ControllerNum;
 
+            while (MonitorRunning) Thread.Sleep(50);
+
             Status(i, RESULT.WRITING, "Saving Absolute Throttle Settings to File");
             ClearBtnErrors();
             GUI_SetBackColor(ABS_SaveBtn, Color.CornflowerBlue);
-            AbsThrot_Refresh();
+            if (AbsThrot_Refresh() == false)
+            {
+                Status(i, RESULT.ERROR, "Failed to Save Absolute Throttle Settings to File", -1);
+                GUI_SetBackColor(ABS_SaveBtn, Color.Red);
+                return;
+            }
             if (Controllers[i].AllVars._Type == MachineType.SPM)
             {
                 if (Controllers[i].SaveConfig_Enc(SaveTxtDlg.FileName, new Vars[] { Controllers[i].SpmVars.ABS_HPD_Offset, Controllers[i].SpmVars.ABS_Slope, Controllers[i].SpmVars.ABS_Differential,
