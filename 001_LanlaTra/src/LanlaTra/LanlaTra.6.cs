@@ -223,6 +223,7 @@ namespace LanlaTra
         {
             if (!ABSThrot_Update())
             {
+                ABS_Stop();
                 GUI_SetEnabled(Abs_StartBtn, true);
                 GUI_SetBackColor(Abs_StartBtn, Color.Lime);
                 GUI_SetEnabled(Abs_StopBtn, false);
