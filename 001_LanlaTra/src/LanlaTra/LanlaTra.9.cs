@@ -90,6 +90,7 @@ namespace LanlaTra
                         GUI_SetLocation(this.SetSPM_UserTc, new Point(3, this.SetSPM_VoltageSettingsGb.Bottom + 6));
                     }
                     GUI_SetVisible(this.SetSPM_N_ForwardSpeedSldr, Controllers[controllerNum].SpmVars._IsSR);
+                    GUI_SetVisible(this.SetSPM_U1_ForwardSpeedSldr, Controllers[controllerNum].SpmVars._IsSR);
                     GUI_SetVisible(this.SetSPM_N_PlugAmpsSldr, Controllers[controllerNum].SpmVars._PlugBrakeModel);
                     GUI_SetVisible(this.SetSPM_U1_PlugAmpsSldr, Controllers[controllerNum].SpmVars._PlugBrakeModel);
                     GUI_SetVisible(this.SetSPM_N_SpeedLimitSldr, Controllers[controllerNum].SpmVars._SpeedSensor);
