@@ -32,7 +32,14 @@ namespace LanlaTra
                 // Only a process with the same name and the same executable path counts as a
                 // duplicate, so a copy of the tool run from another folder is allowed to start.
                 // MainModule can throw for a process this one cannot inspect.
-                if (p.Id != currentProcess.Id && p.MainModule.FileName == currentProcess.MainModule.FileName)
+                bool sameExe;
+                try
+                {
+                    sameExe = p.Id != currentProcess.Id && p.MainModule.FileName == currentProcess.MainModule.FileName;
+                }
+                catch (System.ComponentModel.Win32Exception) { sameExe = false; }
+                catch (InvalidOperationException) { sameExe = false; }
+                if (sameExe)
                 {
                     SwitchToThisWindow(p.MainWindowHandle, true);
                     // This copy ends itself after bringing the running copy forward, so nothing
