@@ -429,8 +429,10 @@ namespace MinMaxTrackBarControl
             g.Clear(this.BackColor);
 
             // Draw track bar
-            g.FillRectangle(   new SolidBrush(color_TrackDark), 8, 8, trackBarWidth, 4   );
-            g.FillRectangle(   new SolidBrush(color_TrackLight), 9, 9, trackBarWidth-2, 2   );
+            using (SolidBrush trackDarkBrush = new SolidBrush(color_TrackDark))
+                g.FillRectangle(   trackDarkBrush, 8, 8, trackBarWidth, 4   );
+            using (SolidBrush trackLightBrush = new SolidBrush(color_TrackLight))
+                g.FillRectangle(   trackLightBrush, 9, 9, trackBarWidth-2, 2   );
             trackBarRect  = new Rectangle(8, 2, trackBarWidth, 16);        
 
 
@@ -458,9 +460,13 @@ namespace MinMaxTrackBarControl
                 new Point(sldrRight+0, 16), new Point(sldrRight+1, 16), new Point(sldrRight+1, 5)});
                        
             // Fill in the middle of the slider
-            g.FillRectangle(new SolidBrush(color_SldrShadeOutline), sldrLeft + 1, 4, sldrRight - sldrLeft - 1, 12);
-            g.FillRectangle(new SolidBrush(color_SldrInner), sldrLeft + 2, 6, sldrRight - sldrLeft - 3, 8);
-            g.FillRectangle(new SolidBrush(color_SldrInner), sldrLeft + 3, 5, sldrRight - sldrLeft - 5, 10);
+            using (SolidBrush shadeBrush = new SolidBrush(color_SldrShadeOutline))
+                g.FillRectangle(shadeBrush, sldrLeft + 1, 4, sldrRight - sldrLeft - 1, 12);
+            using (SolidBrush innerBrush = new SolidBrush(color_SldrInner))
+            {
+                g.FillRectangle(innerBrush, sldrLeft + 2, 6, sldrRight - sldrLeft - 3, 8);
+                g.FillRectangle(innerBrush, sldrLeft + 3, 5, sldrRight - sldrLeft - 5, 10);
+            }
 
             // CENTER PEG
             g.DrawLine(sldrOutline, sldrMiddle+0, 0, sldrMiddle+0, 19);
@@ -494,6 +500,12 @@ namespace MinMaxTrackBarControl
             // The center peg is hit-tested separately because it is taller than the band.
             middleBarRect = new Rectangle(sldrMiddle - 1, 0, 4, 20);
             e.Graphics.DrawImage(backBuffer, 0, 0, Width, Height);
+
+            g.Dispose();
+            backBuffer.Dispose();
+            sldrOutline.Dispose();
+            sldrShadeOutline.Dispose();
+            sldrNotches.Dispose();
 
 
         }
