@@ -22,7 +22,7 @@ namespace ControllerPort
 
         public Var_u8 I_Hdw_Cell_Count = new Var_u8("I_Hdw_Cell_Count", "Number of Cells on this physical device", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08000880, Byte.MinValue, Byte.MaxValue, 1.0, 0, "Cells");
         public Var_Bool I_LED_Reverse = new Var_Bool("I_LED_Reverse", "Reverses the LED if they were installed backwards", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08000881);
-        public Var_u8 I_Board_Type = new Var_u8("I_Board_Type", "Indicate whether 72 or 48v Hardware by 16 or 24", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x80000886, 16, 24, 1.0, 0, "N/A");
+        public Var_u8 I_Board_Type = new Var_u8("I_Board_Type", "Indicate whether 72 or 48v Hardware by 16 or 24", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08000886, 16, 24, 1.0, 0, "N/A");
 
         /// <summary>
         /// Each calibration offset/cal pair takes four bytes, with the offset at the lower address
@@ -83,8 +83,8 @@ namespace ControllerPort
         /// Temperatures are stored in tenths of a degree. The range -700..1200 shows as
         /// -70.0..120.0 °C. The display name here contains spaces, unlike the field name.
         /// </summary>
-        public Var_int16 F_Max_Pack_Temp = new Var_int16("F_Max Pack Temp", "Max value for pack temps", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08001116, -700, 1200, 0.1, 0, "°C");
-        public Var_int16 F_Min_Pack_Temp = new Var_int16("F_Min Pack Temp", "Min value for pack temps", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08001118, -700, 1200, 0.1, 0, "°C");
+        public Var_int16 F_Max_Pack_Temp = new Var_int16("F_Max_Pack_Temp", "Max value for pack temps", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08001116, -700, 1200, 0.1, 0, "°C");
+        public Var_int16 F_Min_Pack_Temp = new Var_int16("F_Min_Pack_Temp", "Min value for pack temps", MachineType.BMS2, VarAccess.READ, MemoryType.FLASH, 0x08001118, -700, 1200, 0.1, 0, "°C");
         /// <summary>
         /// This is stored in tenths of a percent, so the range 1..1000 covers 0.1..100.0 %.
         /// </summary>
@@ -149,8 +149,8 @@ namespace ControllerPort
         /// The scale is written as the integer 1 here but works the same as 1.0 in the F_ copy.
         /// </summary>
         public Var_u8 DOD_Limit = new Var_u8("DOD_Limit", "Depth-Of_Discharge Limit", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002114, 1, 100, 1, 0, "%");
-        public Var_int16 Max_Pack_Temp = new Var_int16("Max Pack Temp", "Max value for pack temps", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002116, -700, 1200, 0.1, 0, "°C");
-        public Var_int16 Min_Pack_Temp = new Var_int16("Min Pack Temp", "Min value for pack temps", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002118, -700, 1200, 0.1, 0, "°C");
+        public Var_int16 Max_Pack_Temp = new Var_int16("Max_Pack_Temp", "Max value for pack temps", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002116, -700, 1200, 0.1, 0, "°C");
+        public Var_int16 Min_Pack_Temp = new Var_int16("Min_Pack_Temp", "Min value for pack temps", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002118, -700, 1200, 0.1, 0, "°C");
         public Var_u16 Min_Charge_Value = new Var_u16("Min_Charge_Value", "Minimum charge percentage to validate a 'Charge' count", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x0800211A, 1, 1000, 0.1, 0, "%");
         public Var_String Batt_Name = new Var_String("Batt_Name", "Name of the battery for these settings", MachineType.BMS2, VarAccess.READWRITE, 32, MemoryType.FLASH, 0x08002120);
         public Var_u32 KSI_Left_On_Time = new Var_u32("KSI_Left_On_Time", "How many seconds to turn off KSI with no current flowing. Should be less than Switch_Off_Wait_Time", MachineType.BMS2, VarAccess.READWRITE, MemoryType.FLASH, 0x08002200, 100, UInt32.MaxValue, 1.0, 0, "Seconds");
@@ -626,31 +626,6 @@ namespace ControllerPort
                     Overvolt_Percent,
                 }, new Vars[]{
                     ALLvars.Inhibit_Output,
-                }, new Vars[]{
-                    Telsalor_Trap00,
-                    Telsalor_Trap01,
-                    Telsalor_Trap02,
-                    Telsalor_Trap03,
-                    Telsalor_Trap04,
-                    Telsalor_Trap05,
-                    Telsalor_Trap06,
-                    Telsalor_Trap07,
-                    Telsalor_Trap08,
-                    Telsalor_Trap09,
-                    Telsalor_Trap10,
-                    Telsalor_Trap11,
-                    Telsalor_Trap12,
-                    Telsalor_Trap13,
-                    Telsalor_Trap14,
-                    Telsalor_Trap15,
-                    Telsalor_Trap16,
-                    Telsalor_Trap17,
-                    Telsalor_Trap18,
-                    Telsalor_Trap19,
-                    Telsalor_Trap20,
-                    Telsalor_Trap21,
-                    Telsalor_Trap22,
-                    Telsalor_Trap23,
                 },
             };
 
