@@ -390,7 +390,7 @@ namespace ControllerPort
         public Var_int16 Pack_Temp = new Var_int16("Pack_Temp",
          "Battery Pack Temperature",
         MachineType.CM, VarAccess.READ, MemoryType.RAM, 536887832,
-        32767, 32767, 0.1, 0, "°C");
+        Int16.MinValue, Int16.MaxValue, 0.1, 0, "°C");
 
         /// <summary>
         /// Uses the same 0.1 °C scale as Pack_Temp, two bytes after it at 0x2000421A.
