@@ -88,6 +88,9 @@ namespace ControllerPort {
             byte[] DataHigh;
             RESULT _ret = _BMS_ReadDataLog(out DataLow, out DataHigh);
             if(_ret != RESULT.PASS) {
+                sw.Close();
+                des.Clear();
+                File.Delete(FileName);
                 return _ret;
             }
             string _Data = "BMS Data Log V1.6.0.1";
@@ -519,6 +522,9 @@ namespace ControllerPort {
             byte DOD_Limit;
             RESULT _ret = _BMS2_ReadDataLog(out DataLow, out DataHigh, out PreviousBatteriesPage, out Profile, out Batt_AHrs, out DOD_Limit);
             if(_ret != RESULT.PASS) {
+                sw.Close();
+                des.Clear();
+                File.Delete(FileName);
                 return _ret;
             }
             string _Data = "BMS2 Data Log V3.6.0.1";
