@@ -355,7 +355,7 @@ namespace ControllerPort
 						{
 							if (ReadFromController)
 							{
-								result = _ReadVars(DispVars.VarNodes[i], BMS_Device.BMS);
+								result = _ReadVars(DispVars.VarNodes[i], BMS_Device.DISP);
 								if (result != RESULT.PASS)
 									return result;
 							}
