@@ -572,10 +572,10 @@ public partial class Controller : USB_Device {
 		}
 		
         //plain hex files are not accepted
-        if(tmp_file[0][0] == ':' || (tmp_file.Length > 1 && tmp_file[1][0] == ':')
-				|| (tmp_file.Length > 2 && tmp_file[2][0] == ':')
-				|| (tmp_file.Length > 3 && tmp_file[3][0] == ':')
-				|| (tmp_file.Length > 4 && tmp_file[4][0] == ':')) {
+        if(tmp_file[0].StartsWith(":", StringComparison.Ordinal) || (tmp_file.Length > 1 && tmp_file[1].StartsWith(":", StringComparison.Ordinal))
+				|| (tmp_file.Length > 2 && tmp_file[2].StartsWith(":", StringComparison.Ordinal))
+				|| (tmp_file.Length > 3 && tmp_file[3].StartsWith(":", StringComparison.Ordinal))
+				|| (tmp_file.Length > 4 && tmp_file[4].StartsWith(":", StringComparison.Ordinal))) {
 			USBLogger.Logger.Low(-1, "Bad Hex file");
 			return RESULT.WRONG_ARGS;
 		}

@@ -106,9 +106,8 @@ namespace ControllerPort
             for (Int32 i = 0; i < IntelHex.Length; i++)
             {
 
-                // Each record must start with ':'. An empty line throws here instead of returning
-                // FAIL, because Substring(0, 1) needs at least one character.
-                if (IntelHex[i].Substring(0, 1) != ":")
+                // Each record must start with ':'; an empty line is corrupt too.
+                if (!IntelHex[i].StartsWith(":", StringComparison.Ordinal))
                 {
                     Logger.Low(DevNum, "ERROR: Hex code corrupted");
                     return RESULT.FAIL;
