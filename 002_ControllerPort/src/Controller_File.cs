@@ -558,9 +558,8 @@ namespace ControllerPort
 						string NodeName = DispVars.NodeNames[nodenum];
 						NodeName = NodeName.Replace(' ', '_');
 
-						// Display variables are read here with BMS_Device.BMS, whereas the
-						// snapshot reads them with DISP.
-						ret = _ReadVars(DispVars.VarNodes[nodenum], BMS_Device.BMS);		// VarNodes always initialized.
+						// Display variables are read here with DISP, as in the snapshot.
+						ret = _ReadVars(DispVars.VarNodes[nodenum], BMS_Device.DISP);		// VarNodes always initialized.
 						if (ret != RESULT.PASS)
 						{
 							return ret;		// Error.
