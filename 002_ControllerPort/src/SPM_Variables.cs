@@ -162,7 +162,7 @@ namespace ControllerPort
 		public Var_u16 RatedVolts = new Var_u16("RatedVolts", "Unit's rated voltage", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000480, 0, 65535, 1, 0, "V");
         public Var_u16 RatedAmps = new Var_u16("RatedAmps", "Unit's rated output current", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000482, 0, 65535, 1, 0, "A");
         public Var_Bool PlugBrakeModel = new Var_Bool("PlugBrakeModel", "True if it is a plug brake model, false if not", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000484);
-        public Var_u16 Rated_A2_Amps = new Var_u16("Rated_A2_Amps", "Unit's rated output plug brake current", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000486, 0, 65535, 0, 1, "A");
+        public Var_u16 Rated_A2_Amps = new Var_u16("Rated_A2_Amps", "Unit's rated output plug brake current", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000486, 0, 65535, 1, 0, "A");
         public Var_Bool SpeedSensor = new Var_Bool("SpeedSensor", "True if unit has a speed sensor", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x08000488);
         public Var_Bool HasUser1 = new Var_Bool("HasUser1", "True if unit has User 1 input (For SR's only)", MachineType.SPM, VarAccess.READ, MemoryType.FLASH, 0x0800048A);
 
