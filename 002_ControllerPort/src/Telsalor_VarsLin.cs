@@ -80,12 +80,13 @@ namespace ControllerPort {
                 new Vars[] { Display_Program, Display_Errors, F_Display_Program, F_Display_Errors }
             };
 
-            // These five titles match the five pages of Internal_VarNodes by position.
+            // These six titles match the six pages of Internal_VarNodes by position.
             Internal_NodeNames = new string[] {
                 "Controller Info",
                 "Internal",
                 "Calibration Values",
                 "Display Options",
+                "LED On Time",
                 "Telsalor_Traps"
             };
 
@@ -178,6 +179,7 @@ namespace ControllerPort {
                 new Vars[] {ALLvars.Model, ALLvars.HardwareRev, ALLvars.BuildDate, ALLvars.SerialNum,
                             ALLvars.BootRev, PrgmRev, PrgmVer, ALLvars.OriginalBootRev, ALLvars.OriginalPrgmRev,
                             ALLvars.ProgramType},
+                new Vars[] {}
             };
 
             Internal_NodeNames = new string[] {
