@@ -12,6 +12,7 @@ namespace USBLogger
         static Verbosity _HowVerbose = Verbosity.Low;
         private static System.Timers.Timer LogTimer = new System.Timers.Timer();
         static string NewText = "";
+        static readonly object BufferLock = new object();
         static string tempDir;
 
         public delegate void LoggerDelegate(string Msg);
@@ -57,13 +58,16 @@ namespace USBLogger
             if (MsgVerbosity <= _HowVerbose)
             {
                 // Device number -1 writes the message without a device tag.
-                if (DeviceNum == -1)
+                lock (BufferLock)
                 {
-                    NewText += string.Format("{0}\r\n", Msg);
-                }
-                else
-                {
-                    NewText += string.Format("[{0}] : {1}\r\n", DeviceNum, Msg);;
+                    if (DeviceNum == -1)
+                    {
+                        NewText += string.Format("{0}\r\n", Msg);
+                    }
+                    else
+                    {
+                        NewText += string.Format("[{0}] : {1}\r\n", DeviceNum, Msg);;
+                    }
                 }
             }
         }
@@ -74,18 +78,23 @@ namespace USBLogger
             {
                 bool lsuccess = false;
                 bool ldone = false;
+                LoggerDelegate callback = _LoggerDelegate;
 
                 // With no callback set, that step counts as already done.
-                if (_LoggerDelegate== null)
+                if (callback== null)
                 {
                     ldone = true;
                 }
 
                     // Take the buffer and clear it before writing, so messages logged during
                     // retries go out on the next tick rather than being lost or written twice.
-                    string Text = NewText;
-                NewText = "";
-                // Retry until both the file write and the callback have succeeded. Each step is
+                    string Text;
+                lock (BufferLock)
+                {
+                    Text = NewText;
+                    NewText = "";
+                }
+                // Retry until the file write has succeeded; the callback is tried once. Each step is
                 // flagged once done, so a failing callback never repeats the file write.
                 while (lsuccess==false || ldone ==false)
                 {
@@ -98,8 +107,8 @@ namespace USBLogger
                         }
                         if(ldone == false)
                         {
-                            _LoggerDelegate(Text);
                             ldone = true;
+                            callback(Text);
                         }
                     }
                     catch        //file is open so wait 
