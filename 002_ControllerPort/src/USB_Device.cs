@@ -266,6 +266,7 @@ namespace ControllerPort
                                     else
                                     {
                                         USBLogger.Logger.Low(-1, "ERROR: Failed to connect to reset controller");
+                                        ControllerForm.Controllers[n].Connected = false;
                                     }
                                     // A path matches at most one slot.
                                     break;
@@ -378,7 +379,17 @@ namespace ControllerPort
             }
             //timeout occured
             USBLogger.Logger.Low(DevNum, "ERROR: Failed to send data.  Timeout occured");
-            devFile.Flush();
+            FileStream fsWrite = devFile;
+            if (fsWrite != null)
+            {
+                try
+                {
+                    fsWrite.Flush();
+                }
+                catch
+                {
+                }
+            }
             // Abort stops the writer so it cannot write this buffer after TIMEOUT has been
             // returned.
             thWrite.Abort();
@@ -559,8 +570,8 @@ namespace ControllerPort
             //create a new input array so that it isn't changed while reading
             _devIN = new byte[_devINLength];
 
-            // If BeginRead throws, the error is swallowed and the read loop ends without any
-            // removal notice.
+            // If BeginRead throws, the read loop ends and the device is handled as removed unless
+            // it is disposing or resetting.
             try
             {
                 //read data async
@@ -568,6 +579,11 @@ namespace ControllerPort
             }
             catch
             {
+                if (!Disposing && !Reseting)
+                {
+                    USBLogger.Logger.High(DevNum, "Async read could not start.  Assuming device was removed");
+                    HandleThisDeviceRemoved(new EventArgs());
+                }
             }
         }
 
@@ -619,7 +635,7 @@ namespace ControllerPort
             if (!SetupDiGetDeviceInterfaceDetail(devinfoSet, ref devInterface, IntPtr.Zero, 0, ref nBytes, IntPtr.Zero))
             {
                 DeviceInterfaceDetailData detailData = new DeviceInterfaceDetailData();
-                detailData.Size = 5; //set to 5 - no clue why it needs to be 5 other than that it works
+                detailData.Size = IntPtr.Size == 8 ? 8 : 5; //native structure size: 5 in a 32-bit process, 8 in a 64-bit process
                 
                 if (SetupDiGetDeviceInterfaceDetail(devinfoSet, ref devInterface, ref detailData, nBytes, ref nBytes, IntPtr.Zero))
                 {
