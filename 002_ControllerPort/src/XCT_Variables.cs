@@ -242,10 +242,10 @@ namespace ControllerPort
 		/// </summary>
 		public Var_u16 RatedAmps = new Var_u16("RatedAmps", "Unit's rated output current", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000882, 0, 65535, 1.0, 0, "A");
 		/// <summary>
-		/// The scale argument here is 0 and the offset is 1, the reverse of the 1.0, 0 pair used by
-		/// its neighbours.
+		/// The scale argument here is 1.0 and the offset is 0, the same pair used by its
+		/// neighbours.
 		/// </summary>
-		public Var_u16 Rated_Field_Amps = new Var_u16("Rated_Field_Amps", "Unit's rated output field current", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000884, 0, 65535, 0, 1, "A");
+		public Var_u16 Rated_Field_Amps = new Var_u16("Rated_Field_Amps", "Unit's rated output field current", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000884, 0, 65535, 1.0, 0, "A");
 		public Var_Bool SpeedSensor = new Var_Bool("SpeedSensor", "True if the unit has a speed sensor", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000886);
 		public Var_Bool HasBMSCan = new Var_Bool("HasBMSCan", "True if the unit has the CAN bus for the BMS", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000888);
 		public Var_Bool HasThrotCan = new Var_Bool("HasThrotCan", "True if the unit has the CAN bus for the throttle", MachineType.XCT, VarAccess.READ, MemoryType.FLASH, 0x08000889);
