@@ -145,6 +145,11 @@ namespace LanlaTra.Tests
             Assert.StartsWith("This is not for user to rewrite to controller!", text);
             Assert.Contains("<Throttle_Type>9</Throttle_Type>", text);
             Assert.Contains("-----Field Map History-----", text);
+
+            // a BMS2 reads its board type from its flash header
+            Controller bms2 = ControllerPortTests.Connect("BMS2");
+            Assert.True(bms2.ControllerSnapshot_Enc(file));
+            Assert.Contains("<I_Board_Type>", ReadEncrypted(file, Key(bms2, "EncKey_Xml"), Key(bms2, "EncIV_Xml")));
         }
 
         [Fact]
@@ -194,6 +199,16 @@ namespace LanlaTra.Tests
             string empty = Path.Combine(dir, "empty.hex");
             File.WriteAllText(empty, "");
             Assert.False(c.ProgramEither(empty));
+
+            // a plain hex file that starts with an empty line, and a program with an empty line
+            string plain = Path.Combine(dir, "plain.hex");
+            File.WriteAllText(plain, "\r\n" + HexFile(XctProgram(1013)));
+            Assert.False(c.ProgramEither(plain));
+            List<string> gap = XctProgram(1013);
+            gap.Insert(2, "");
+            string broken = Path.Combine(dir, "gap.hex");
+            WriteEncrypted(broken, HexFile(gap), Key(c, "EncKey_Hex"), Key(c, "EncIV_Hex"));
+            Assert.False(c.ProgramEither(broken));
 
             Assert.Equal(before, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 0x400));
             Assert.True(c.AllVars._ProgramMode);
@@ -290,6 +305,12 @@ namespace LanlaTra.Tests
             string[][] fromFile;
             Assert.True(Controller.BMS_ReadDataLogFile(file, out fromFile));
             Assert.Equal(read, fromFile);
+
+            // the controller is gone: no file is left behind
+            string lost = Path.Combine(dir, "LostLog.txt");
+            SimulatedController.Attach("NONE");
+            Assert.False(c.BMS_SaveDataLog(lost, out read));
+            Assert.False(File.Exists(lost));
         }
 
         [Fact]
