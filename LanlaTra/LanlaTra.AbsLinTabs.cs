@@ -25,12 +25,12 @@ namespace LanlaTra
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
             { GUI_SetText(statusLbl, "No controller connected"); return; }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
                 if (LoadTxtDlg.ShowDialog() == DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(ABS_Load);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(ABS_Load);
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else
@@ -297,10 +297,10 @@ namespace LanlaTra
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
             { GUI_SetText(statusLbl, "No controller connected"); return; }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Abs_SetTypes);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Abs_SetTypes);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); return;}
@@ -421,10 +421,10 @@ namespace LanlaTra
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
             { GUI_SetText(statusLbl, "No controller connected"); return; }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Abs_SetValues);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Abs_SetValues);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); return; }
@@ -532,10 +532,10 @@ namespace LanlaTra
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
             { GUI_SetText(statusLbl, "No controller connected"); return; }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Lin_Set);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Lin_Set);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); return; }
@@ -596,10 +596,10 @@ namespace LanlaTra
         {
             if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected)
             { GUI_SetText(statusLbl, "No controller connected"); return; }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Lin_RefreshBtnHandler);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Lin_RefreshBtnHandler);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); return; }

@@ -338,10 +338,10 @@ namespace LanlaTra
                 // One worker per controller slot. A new operation starts only when the slot has
                 // never run one or its last thread has stopped. Otherwise the user is told to
                 // wait, so a reset and an auto-cal clear never overlap on the same controller.
-                if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+                if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
                 {
-                    t[ControllerNum] = new Thread(ControllerMenu_Reset);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Reset);
+                    WorkerThreads[ControllerNum].Start();
                 }
                 else { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); }
             }
@@ -395,10 +395,10 @@ namespace LanlaTra
             {
                 // Same per-slot guard as the reset, so the two operations share one thread slot
                 // and exclude each other.
-                if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+                if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
                 {
-                    t[ControllerNum] = new Thread(ControllerMenu_ClearAutoCal);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(ControllerMenu_ClearAutoCal);
+                    WorkerThreads[ControllerNum].Start();
                 }
                 else { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); }
             }

@@ -618,10 +618,10 @@ namespace LanlaTra
             if (readFile != null && readFile.ThreadState == System.Threading.ThreadState.Running) {
                 readFile.Abort();
             }
-            if (t != null) {
-                for (int n = 0; n < t.Length; n++) {
-                    if (t[n] != null && t[n].ThreadState == System.Threading.ThreadState.Running) {
-                        t[n].Abort();
+            if (WorkerThreads != null) {
+                for (int n = 0; n < WorkerThreads.Length; n++) {
+                    if (WorkerThreads[n] != null && WorkerThreads[n].ThreadState == System.Threading.ThreadState.Running) {
+                        WorkerThreads[n].Abort();
                     }
                 }
             }

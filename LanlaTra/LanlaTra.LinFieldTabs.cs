@@ -15,7 +15,7 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
@@ -23,8 +23,8 @@ namespace LanlaTra {
             if (SaveTxtDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
                 return;
             }
-            t[ControllerNum] = new Thread(Lin_Save);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Lin_Save);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Runs on a worker thread. It saves the linearization table for SPM or XCT controllers to
@@ -130,15 +130,15 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
             if (LoadTxtDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
                 return;
             }
-            t[ControllerNum] = new Thread(Lin_Load);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Lin_Load);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Runs on a worker thread. It loads a settings file, asks per group which optional
@@ -262,12 +262,12 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
-            t[ControllerNum] = new Thread(Field_Set);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Field_Set);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Runs on a worker thread. It copies the field map editor and sliders into the XCT
@@ -355,12 +355,12 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
-            t[ControllerNum] = new Thread(Field_RefreshBtnHandler);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Field_RefreshBtnHandler);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Reports through the button colour only. Field_Refresh returning false turns the button
@@ -381,7 +381,7 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
@@ -394,8 +394,8 @@ namespace LanlaTra {
             if (SaveTxtDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
                 return;
             }
-            t[ControllerNum] = new Thread(Field_Save);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Field_Save);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Runs on a worker thread. It reads the field map variables from an XCT controller and
@@ -486,15 +486,15 @@ namespace LanlaTra {
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if ( !(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if ( !(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
             if (LoadTxtDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
                 return;
             }
-            t[ControllerNum] = new Thread(Field_Load);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Field_Load);
+            WorkerThreads[ControllerNum].Start();
         }
         /// <summary>
         /// Same flow as Lin_Load, except the field map is the payload. Here the linearization data
@@ -693,12 +693,12 @@ namespace LanlaTra {
             }
             // Uses the per-controller thread slot, so a log refresh cannot run alongside a save,
             // load or set on the same controller.
-            if (!(t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)) {
+            if (!(WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)) {
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
                 return;
             }
-            t[ControllerNum] = new Thread(Log_Refresh);
-            t[ControllerNum].Start();
+            WorkerThreads[ControllerNum] = new Thread(Log_Refresh);
+            WorkerThreads[ControllerNum].Start();
         }
      
    

@@ -63,14 +63,14 @@ namespace LanlaTra
 
             // Only one operation per controller thread slot runs at a time. A new save is started
             // only when no thread exists or the previous one has stopped.
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
             {
                 SaveTxtDlg.FileName = "BMS Data Log";
                 SaveTxtDlg.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 if (SaveTxtDlg.ShowDialog() == DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(Log_Save);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(Log_Save);
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else

@@ -21,10 +21,10 @@ namespace LanlaTra
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
       // One worker thread per controller slot; a new operation starts only when the slot is empty
       // or its previous thread has stopped, otherwise the request is refused rather than queued.
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
-        t[ControllerNum] = new Thread(ControllerMenu_RestoreDefaults);
-        t[ControllerNum].Start();
+        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_RestoreDefaults);
+        WorkerThreads[ControllerNum].Start();
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
@@ -67,10 +67,10 @@ namespace LanlaTra
     private void ControllerMenu_UpgradeMi_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
-        t[ControllerNum] = new Thread(ControllerMenu_Uprade);
-        t[ControllerNum].Start();
+        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Uprade);
+        WorkerThreads[ControllerNum].Start();
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
@@ -103,7 +103,7 @@ namespace LanlaTra
     private void ControllerMenu_RevertMi_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
         // In revert the special-code prompt, program lookup and file selection run on the UI
         // thread before the worker starts, because they show dialogs and the worker depends on
@@ -133,8 +133,8 @@ namespace LanlaTra
           return;
         }
 
-        t[ControllerNum] = new Thread(ControllerMenu_Revert);
-        t[ControllerNum].Start();
+        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Revert);
+        WorkerThreads[ControllerNum].Start();
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
@@ -178,13 +178,13 @@ namespace LanlaTra
     private void ControllerMenu_LoadHexMi_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
         if (TS_MessageBox("This feature should be used only as instructed, and with a valid file given by Fentedor. Continue?", "Continue?", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
         if (LoadHexDlg.ShowDialog() == DialogResult.OK)
         {
-          t[ControllerNum] = new Thread(ControllerMenu_LoadHex);
-          t[ControllerNum].Start();
+          WorkerThreads[ControllerNum] = new Thread(ControllerMenu_LoadHex);
+          WorkerThreads[ControllerNum].Start();
         }
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
@@ -211,14 +211,14 @@ namespace LanlaTra
     private void ControllerMenu_SaveSettingsMi_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
         SaveTxtDlg.FileName = "UserVars";
 
         if (SaveTxtDlg.ShowDialog() == DialogResult.OK)
         {
-          t[ControllerNum] = new Thread(ControllerMenu_SaveSettings);
-          t[ControllerNum].Start();
+          WorkerThreads[ControllerNum] = new Thread(ControllerMenu_SaveSettings);
+          WorkerThreads[ControllerNum].Start();
         }
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
@@ -342,10 +342,10 @@ namespace LanlaTra
     private void ControllerMenu_FanMi_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
-        t[ControllerNum] = new Thread(ControllerMenu_Fan);
-        t[ControllerNum].Start();
+        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Fan);
+        WorkerThreads[ControllerNum].Start();
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
@@ -421,7 +421,7 @@ namespace LanlaTra
     private void controllerSnapshotToolStripMenuItem_Click(object sender, EventArgs e)
     {
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-      if (t[ControllerNum] == null || t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
+      if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
         if (TS_MessageBox("This takes a snapshot of the controller's settings for troubleshooting purposes. If you are having a problem, please e-mail this file to\r\nhelpdesk@controls.example\r\n\r\nDo you wish to continue?", "Continue?", MessageBoxButtons.YesNo) != DialogResult.Yes)
           return;
@@ -433,8 +433,8 @@ namespace LanlaTra
 
         if (SaveTxtDlg.ShowDialog() == DialogResult.OK)
         {
-          t[ControllerNum] = new Thread(HelpMenu_Snapshot);
-          t[ControllerNum].Start();
+          WorkerThreads[ControllerNum] = new Thread(HelpMenu_Snapshot);
+          WorkerThreads[ControllerNum].Start();
         }
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");

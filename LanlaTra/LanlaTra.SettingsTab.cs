@@ -18,10 +18,10 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Set_Set);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Set_Set);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             {
@@ -38,10 +38,10 @@ namespace LanlaTra
             // Each controller has only one worker thread. A new operation starts only when there
             // is none yet or the last one has stopped, so that two operations never talk to the
             // same controller at once.
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)
             {
-                t[ControllerNum] = new Thread(Set_Refresh);
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(Set_Refresh);
+                WorkerThreads[ControllerNum].Start();
             }
             else
             {
@@ -69,15 +69,15 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)
             {
                 // The file dialog is shown on the UI thread before the worker starts. The worker
                 // later reads SaveTxtDlg.FileName from its own thread.
                 SaveTxtDlg.FileName = "Config";
                 if (SaveTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(Set_Save);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(Set_Save);
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else
@@ -227,12 +227,12 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped)
+            if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped)
             {
                 if (LoadTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(Set_Load);
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(Set_Load);
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else

@@ -46,15 +46,15 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || (t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
+            if (WorkerThreads[ControllerNum] == null || (WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
             {
                 SaveTxtDlg.FileName = "ThrottleConfig";
                 // The dialog runs here on the UI thread. The worker reads SaveTxtDlg.FileName
                 // later, so the name must be chosen before the thread starts.
                 if (SaveTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(new ThreadStart(Throt_Save));
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(new ThreadStart(Throt_Save));
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else
@@ -215,13 +215,13 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || (t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
+            if (WorkerThreads[ControllerNum] == null || (WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
             {
                 SaveTxtDlg.FileName = "ThrottleCurves";
                 if (SaveTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(new ThreadStart(Throt_SaveCurves));
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(new ThreadStart(Throt_SaveCurves));
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else
@@ -324,12 +324,12 @@ namespace LanlaTra
                 return;
             }
 
-            if (t[ControllerNum] == null || (t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
+            if (WorkerThreads[ControllerNum] == null || (WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
             {
                 if (LoadTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(new ThreadStart(Throt_Load));
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(new ThreadStart(Throt_Load));
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else
@@ -595,10 +595,10 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if(t[ControllerNum] == null || (t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
+            if(WorkerThreads[ControllerNum] == null || (WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
             {
-                t[ControllerNum] = new Thread(new ThreadStart(ABS_Refresh));
-                t[ControllerNum].Start();
+                WorkerThreads[ControllerNum] = new Thread(new ThreadStart(ABS_Refresh));
+                WorkerThreads[ControllerNum].Start();
             }
             else
                 GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
@@ -628,13 +628,13 @@ namespace LanlaTra
                 GUI_SetText(statusLbl, "No controller connected");
                 return;
             }
-            if (t[ControllerNum] == null || (t[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
+            if (WorkerThreads[ControllerNum] == null || (WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped))
             {
                 SaveTxtDlg.FileName = "Abs_Throt_Config";
                 if (SaveTxtDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    t[ControllerNum] = new Thread(new ThreadStart(ABS_Save));
-                    t[ControllerNum].Start();
+                    WorkerThreads[ControllerNum] = new Thread(new ThreadStart(ABS_Save));
+                    WorkerThreads[ControllerNum].Start();
                 }
             }
             else

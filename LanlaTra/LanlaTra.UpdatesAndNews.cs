@@ -765,10 +765,10 @@ namespace LanlaTra
                 }
 
                 // If we stopped checking updates earlier, start back up again
-                if (t[i] == null || t[i].ThreadState == System.Threading.ThreadState.Stopped)
+                if (WorkerThreads[i] == null || WorkerThreads[i].ThreadState == System.Threading.ThreadState.Stopped)
                 {
-                    t[i] = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ControllerCheckAllUpdates));
-                    t[i].Start(new object[] { i, false });
+                    WorkerThreads[i] = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ControllerCheckAllUpdates));
+                    WorkerThreads[i].Start(new object[] { i, false });
                     return;
                 }
             }

@@ -18,7 +18,7 @@ namespace LanlaTra
         /// <summary>
         /// Holds one slot per possible controller, up to MaxControllers.
         /// </summary>
-        private Thread[] t = new Thread[MaxControllers];
+        private Thread[] WorkerThreads = new Thread[MaxControllers];
 
         public LanlaTra()
 
@@ -632,7 +632,7 @@ namespace LanlaTra
         string newsPb_Url;
         System.Net.WebClient updateDownloaderWc;
 
-        // Threads apart from the per-controller slots in t: log file reading, update and news
+        // Threads apart from the per-controller slots in WorkerThreads: log file reading, update and news
         // checks.
         Thread readFile;
         Thread CheckForUpdatesT;

@@ -42,7 +42,7 @@ namespace LanlaTra
 
                 // While the unit is busy or a worker thread for it is still running, forces the
                 // one-time settings read to run again and polls at 100 ms until the unit is free.
-                if (Controllers[MonitorControllerNum].BUSY || (t[MonitorControllerNum] != null && t[MonitorControllerNum].ThreadState != ThreadState.Stopped))
+                if (Controllers[MonitorControllerNum].BUSY || (WorkerThreads[MonitorControllerNum] != null && WorkerThreads[MonitorControllerNum].ThreadState != ThreadState.Stopped))
                 {
                     Mon_Start_Ran = false;
                     MonitorTimer.Interval = 100;
@@ -422,7 +422,7 @@ namespace LanlaTra
 		{
 			// Skips the tick while the worker thread for ControllerNum is still running. This
 			// check indexes by ControllerNum, while the reads below use ThrottleControllerNum.
-			if ((t[ControllerNum] != null && t[ControllerNum].ThreadState != ThreadState.Stopped))
+			if ((WorkerThreads[ControllerNum] != null && WorkerThreads[ControllerNum].ThreadState != ThreadState.Stopped))
 			{
 				return;
 			}

@@ -242,13 +242,13 @@ namespace LanlaTra
 			if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
 			// A new operation starts only when no worker exists for this controller or the
 			// previous one has stopped, which keeps one operation per controller at a time.
-			if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped) { t[ControllerNum] = new Thread(Throt_Set); t[ControllerNum].Start(); }
+			if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped) { WorkerThreads[ControllerNum] = new Thread(Throt_Set); WorkerThreads[ControllerNum].Start(); }
 			else { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); } 
 		}
 		private void Throt_RefreshBtn_Click(object sender, EventArgs e) 
 		{
 			if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
-			if (t[ControllerNum] == null || t[ControllerNum].ThreadState == ThreadState.Stopped) { t[ControllerNum] = new Thread(Throt_Refresh); t[ControllerNum].Start(); }
+			if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == ThreadState.Stopped) { WorkerThreads[ControllerNum] = new Thread(Throt_Refresh); WorkerThreads[ControllerNum].Start(); }
 			else { GUI_SetText(statusLbl, "Already running an operation. Wait until finished"); } 
 		}
 		/// <summary>

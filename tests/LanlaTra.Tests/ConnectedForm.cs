@@ -65,12 +65,12 @@ namespace LanlaTra.Tests
             Assert.True(done(), "timed out");
         }
 
-        // Waits until the form's work threads (the field t, the file reader and the update and
+        // Waits until the form's work threads (the field WorkerThreads, the file reader and the update and
         // news checks) have ended.
         public static void Idle(Form form)
         {
-            Thread[] t = Get<Thread[]>(form, "t");
-            Wait(() => Array.TrueForAll(t, th => th == null || !th.IsAlive) && Array.TrueForAll(new[] { "readFile", "CheckForUpdatesT", "CheckForNewsT" },
+            Thread[] workers = Get<Thread[]>(form, "WorkerThreads");
+            Wait(() => Array.TrueForAll(workers, th => th == null || !th.IsAlive) && Array.TrueForAll(new[] { "readFile", "CheckForUpdatesT", "CheckForNewsT" },
                 name => Get<Thread>(form, name) == null || !Get<Thread>(form, name).IsAlive));
         }
 
