@@ -104,7 +104,7 @@ namespace ControllerPort
             }
             byte[] request = new byte[Math.Max(devOUTLength, Packet.Length)];
             request[Packet.Command] = Command;
-            request[Packet.Device] = (byte)(sbyte)BMSDevice;
+            request[Packet.Device] = (byte)BMSDevice;
             Packet.SetAddress(request, Address);
             request[Packet.Count] = Count;
             if (Data != null)

@@ -482,7 +482,7 @@ namespace ControllerPort
             {
                 tempBMSDevice = Controller.BMS_Device.BMS;
             }
-            r = SendData(3, 0x00, 12, null, false, tempBMSDevice);
+            r = SendData(3, 0x00, Packet.RESET, null, false, tempBMSDevice);
 
             switch (r)
             {
@@ -538,7 +538,7 @@ namespace ControllerPort
             // managers must report again, otherwise the result is FAIL. This depends on _CM_Status
             // not being the same array object that _ReadVars updates.
             Boolean[] CM_Connected = BmsVars._CM_Status;
-            r = SendData(3, 0x00, 12, null, false, Controller.BMS_Device.All_CMs);
+            r = SendData(3, 0x00, Packet.RESET, null, false, Controller.BMS_Device.All_CMs);
 
             switch (r)
             {
@@ -576,7 +576,7 @@ namespace ControllerPort
             {
                 tempBMSDevice = Controller.BMS_Device.BMS;
             }
-            r = SendData(3, 0x00, 12, null, false, tempBMSDevice);
+            r = SendData(3, 0x00, Packet.RESET, null, false, tempBMSDevice);
 
             switch (r)
             {
@@ -962,7 +962,7 @@ namespace ControllerPort
             // Command 13 makes the BMS clear its learned data and restart. The wait is 60 x 250 ms
             // (about 15 s) for Reseting to be cleared elsewhere, with a device search every 2.5 s
             // during the last 7.5 s while disconnected.
-            r = SendData(3, 0x00, 13, new Byte[0], false, Controller.BMS_Device.BMS);
+            r = SendData(3, 0x00, Packet.CLEAR_LEARNED, new Byte[0], false, Controller.BMS_Device.BMS);
 
             switch (r)
             {
@@ -1012,7 +1012,7 @@ namespace ControllerPort
             Reseting = true;
             // Command 14 starts a new battery profile and uses the same reset-and-wait handling as
             // clearing learned settings.
-            r = SendData(3, 0x00, 14, new Byte[0], false, Controller.BMS_Device.BMS);
+            r = SendData(3, 0x00, Packet.NEW_PROFILE, new Byte[0], false, Controller.BMS_Device.BMS);
 
             switch (r)
             {
