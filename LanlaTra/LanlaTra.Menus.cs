@@ -69,12 +69,12 @@ namespace LanlaTra
       if (Controllers[ControllerNum] == null || !Controllers[ControllerNum].Connected) { GUI_SetText(statusLbl, "No controller connected"); return; }
       if (WorkerThreads[ControllerNum] == null || WorkerThreads[ControllerNum].ThreadState == System.Threading.ThreadState.Stopped)
       {
-        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Uprade);
+        WorkerThreads[ControllerNum] = new Thread(ControllerMenu_Upgrade);
         WorkerThreads[ControllerNum].Start();
       }
       else GUI_SetText(statusLbl, "Already running an operation. Wait until finished");
     }
-    private void ControllerMenu_Uprade()
+    private void ControllerMenu_Upgrade()
     {
       int cont_num = ControllerNum;
 

@@ -288,7 +288,7 @@ namespace LanlaTra
         public delegate void GUI_Pb_ValueCallback(ProgressBar pb, int value);
         public delegate void GUI_Pic_SetURLCallback(Control control, string url);
         public delegate void GUI_Pnl_SetHeightCallback(Panel pnl, int height);
-        public delegate void GUI_Pnl_SetYLocationCallback(Panel pnl, int visible);
+        public delegate void GUI_Pnl_SetYLocationCallback(Panel pnl, int yLocation);
         public delegate void GUI_Rbtn_ClearCheckedCallback(RadioButton rbtn);
         public delegate bool GUI_Rbtn_GetCheckedCallback(RadioButton rbtn);
         public delegate void GUI_Rbtn_SetCheckedCallback(RadioButton rbtn);

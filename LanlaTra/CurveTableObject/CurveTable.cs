@@ -702,7 +702,7 @@ namespace CurveTableObject {
             // Normalises the points without touching the table.
             UpdatePoints(false);
 
-            int x1, y1, x2, y2, xx, yy;
+            int x1, y1, x2, y2, graphLeft, graphRight;
             Pen usepen;
             System.Drawing.Point[] textPTS = new System.Drawing.Point[3];
 
@@ -764,16 +764,16 @@ namespace CurveTableObject {
             System.Drawing.SolidBrush usebrush = new System.Drawing.SolidBrush(Color.FromArgb(80, 192, 192, 192));
             // Shades run from the plot edge at 5/110 of the width to the left marker, and from the
             // right marker to 105/110.
-            xx = (int)Math.Round(5m * graphPnl.Width / 110);
-            yy = (int)Math.Round(105m * graphPnl.Width / 110);
+            graphLeft = (int)Math.Round(5m * graphPnl.Width / 110);
+            graphRight = (int)Math.Round(105m * graphPnl.Width / 110);
             y1 = (int)Math.Round(105m * graphPnl.Height / 110);
             y2 = (int)Math.Round(5m * graphPnl.Height / 110);
 
             //Left
-            e.Graphics.FillRectangle(usebrush, xx, y2, x1 - xx, y1 - y2);
+            e.Graphics.FillRectangle(usebrush, graphLeft, y2, x1 - graphLeft, y1 - y2);
 
             //Right
-            e.Graphics.FillRectangle(usebrush, x2, y2, yy - x2, y1 - y2);
+            e.Graphics.FillRectangle(usebrush, x2, y2, graphRight - x2, y1 - y2);
 
             if (showDeadbandPercentages) {
                 int fontSize = (graphPnl.Width / 35);
