@@ -25,7 +25,7 @@ namespace LanlaTra.Tests
         {
             ConnectedForm.Clear();
             SimulatedController.Attach(type);
-            Assert.True(USB_Device.FindDevice(0x04D8, SimulatedController.PID));
+            Assert.True(USB_Device.FindDevice(ControllerForm.VID, SimulatedController.PID));
             return ControllerForm.Controllers[0];
         }
 
