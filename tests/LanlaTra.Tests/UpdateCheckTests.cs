@@ -92,8 +92,9 @@ namespace LanlaTra.Tests
         }
 
         // Help > Check for Updates on the open form (its start-up check found no version page).
-        // Notes every status text the check shows and answers No to every box it opens.
-        void CheckFromMenu(global::LanlaTra.LanlaTra form)
+        // Notes every status text the check shows and answers every box it opens (No, unless said
+        // otherwise) but the download's progress dialog; then waits until `until` holds.
+        void CheckFromMenu(global::LanlaTra.LanlaTra form, DialogResult reply = DialogResult.No, Func<bool> until = null)
         {
             bool done = false;
             Thread answer = new Thread(() =>
@@ -106,10 +107,10 @@ namespace LanlaTra.Tests
                     catch (InvalidOperationException) { }
                     foreach (Form f in open)
                     {
-                        if (!(f is global::LanlaTra.LanlaTra) && f.Visible && f.IsHandleCreated && !f.IsDisposed)
+                        if (!(f is global::LanlaTra.LanlaTra) && !(f is UpdateDialogBox) && f.Visible && f.IsHandleCreated && !f.IsDisposed)
                         {
                             lock (boxes) { if (!boxes.Contains(f.Text)) boxes.Add(f.Text); }
-                            try { f.BeginInvoke(new Action(() => { f.DialogResult = DialogResult.No; })); }
+                            try { f.BeginInvoke(new Action(() => { f.DialogResult = reply; })); }
                             catch (InvalidOperationException) { }
                         }
                     }
@@ -119,6 +120,8 @@ namespace LanlaTra.Tests
             ConnectedForm.Get<Label>(form, "statusLbl").TextChanged += (s, e) => status.Add(((Label)s).Text);
             ConnectedForm.Get<ToolStripMenuItem>(form, "Help_CheckForUpdatesMI").PerformClick();
             ConnectedForm.Wait(() => !ConnectedForm.Get<Thread>(form, "CheckForUpdatesT").IsAlive);
+            if (until != null)
+                ConnectedForm.Wait(until);
             Volatile.Write(ref done, true);
             answer.Join();
             ConnectedForm.Close(form);
@@ -144,6 +147,15 @@ namespace LanlaTra.Tests
             CheckFromMenu(form);
             Assert.Equal(new[] { "Update Available" }, boxes);
             Assert.DoesNotContain("Toolkit up to date", status);
+        }
+
+        [Fact]
+        public void FailedDownloadIsReportedAndTheProgramGoesOn()
+        {
+            var form = Open();
+            VersionPage(installed.Major + "." + (installed.Minor + 1));    // its installer is not on the server
+            CheckFromMenu(form, DialogResult.Yes, () => status.Contains("Failed to download Toolkit Update") || form.IsDisposed);
+            Assert.Contains("Failed to download Toolkit Update", status);
         }
 
         [Fact]
