@@ -401,10 +401,10 @@ namespace ControllerPort
                             Array.Copy(IntelHexData[i], Mem.Rest.Rest.Item2 - IntelHexAddress[i], dataToWrite, 0, dataToWrite.Length);
                             r = _WriteAddress(Mem.Rest.Rest.Item2, (UInt32)dataToWrite.Length, dataToWrite, BMSDevice);
                         }
-                        else if ((IntelHexAddress[i] >= Mem.Rest.Rest.Item2) && (IntelHexAddress[i] <= Mem.Rest.Rest.Item2))
+                        else if ((IntelHexAddress[i] >= Mem.Rest.Rest.Item2) && (IntelHexAddress[i] <= Mem.Rest.Rest.Item3))
                         {
                             // Write From Address to Loader Upper
-                            r = _WriteAddress(IntelHexAddress[i], Mem.Rest.Rest.Item3 + 1 - IntelHexLength[i], IntelHexData[i], BMSDevice);
+                            r = _WriteAddress(IntelHexAddress[i], Mem.Rest.Rest.Item3 + 1 - IntelHexAddress[i], IntelHexData[i], BMSDevice);
                         }
                         else
                             r = RESULT.PASS;
@@ -429,7 +429,7 @@ namespace ControllerPort
                         else if ((IntelHexAddress[i] >= Mem.Rest.Rest.Item6) && (IntelHexAddress[i] <= Mem.Rest.Rest.Item7))
                         {
                             // Write From Address to Core_Upper
-                            r = _WriteAddress(IntelHexAddress[i], Mem.Rest.Rest.Item7 + 1 - IntelHexLength[i], IntelHexData[i], BMSDevice);
+                            r = _WriteAddress(IntelHexAddress[i], Mem.Rest.Rest.Item7 + 1 - IntelHexAddress[i], IntelHexData[i], BMSDevice);
                         }
                         else
                             r = RESULT.PASS;
@@ -879,10 +879,11 @@ namespace ControllerPort
             }
             else if (AllVars._Type == MachineType.BMS)
             {
-                // On a BMS, both cached values are set to 0xFF, but only the one for the selected
-                // device is written. The display variable written below is not set here.
+                // On a BMS, the cached values are set to 0xFF, but only the one for the selected
+                // device is written.
                 BmsVars.RunMode.Value = 0xFF;
                 CmVars.RunMode.Value = 0xFF;
+                DispVars.RunMode.Value = 0xFF;
                 if (BMSDevice == BMS_Device.BMS || BMSDevice == BMS_Device.NONE)
                     return _WriteVars(new Vars[] { BmsVars.RunMode }, false, BMSDevice);
                 if (BMSDevice == BMS_Device.DISP)
@@ -925,10 +926,10 @@ namespace ControllerPort
             else if (AllVars._Type == MachineType.BMS)
             {
                 // The run-mode variable is set to 0 for run mode. As with calibration mode, only
-                // the selected device's variable is written and the display variable is not set
-                // here.
+                // the selected device's variable is written.
                 BmsVars.RunMode.Value = 0x0000;
                 CmVars.RunMode.Value = 0x0000;
+                DispVars.RunMode.Value = 0x0000;
                 if (BMSDevice == BMS_Device.BMS || BMSDevice == BMS_Device.NONE)
                     return _WriteVars(new Vars[] { BmsVars.RunMode }, false, BMSDevice);
                 if (BMSDevice == BMS_Device.DISP)

@@ -180,6 +180,23 @@ namespace LanlaTra.Tests
             Assert.Equal(1014, c.AllVars._PrgmRev);
         }
 
+        // a bootloader whose last block runs past the end of the bootloader area is written up
+        // to that end, and the program after it is left as it is
+        [Fact]
+        public void BootloaderBlockPastItsAreaIsWrittenUpToItsEnd()
+        {
+            Controller c = ControllerPortTests.Connect("XCT");
+            byte[] program = SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 16);
+            byte[] tail = BitConverter.GetBytes(1006).Concat(Code.Take(28)).ToArray();
+            string file = Path.Combine(dir, "boot.hex");
+            WriteEncrypted(file, HexFile(new[] { Record(4, 0, new byte[] { 0x08, 0x00 }), Record(0, 0x2900, Code), Record(0, 0x67F0, tail) }), Key(c, "EncKey_Hex"), Key(c, "EncIV_Hex"));
+
+            Assert.True(c.ProgramEither(file));
+            Assert.Equal(tail.Take(16).ToArray(), SimulatedController.Peek(Controller.BMS_Device.NONE, 0x080067F0, 16));
+            Assert.Equal(program, SimulatedController.Peek(Controller.BMS_Device.NONE, 0x08006800, 16));
+            Assert.Equal(1006, c.AllVars._BootRev);
+        }
+
         [Fact]
         public void HexFilesThatDoNotFitAreRefused()
         {
