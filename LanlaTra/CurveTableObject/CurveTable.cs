@@ -604,12 +604,14 @@ namespace CurveTableObject {
                 if (tableDgv.Rows[i] != null && tableDgv.Rows[i].Cells[0].Value != null) {
                     if (tableDgv.Rows[i].Cells[0].Value.ToString() != "") {
                         if (decimal.TryParse(tableDgv.Rows[i].Cells[0].Value.ToString(), out x)) {
-                            // Out-of-range entries are rewritten in the cell to 0 or the axis
-                            // maximum.
+                            // Out-of-range entries are rewritten in the cell, and taken, as 0 or
+                            // the axis maximum.
                             if (x < 0) {
+                                x = 0;
                                 tableDgv.Rows[i].Cells[0].Value = 0;
                             }
                             if (x > (decimal)MaxX) {
+                                x = MaxX;
                                 tableDgv.Rows[i].Cells[0].Value = MaxX;
                             }
                         }
@@ -626,9 +628,11 @@ namespace CurveTableObject {
                     if (tableDgv.Rows[i].Cells[1].Value.ToString() != "") {
                         if (decimal.TryParse(tableDgv.Rows[i].Cells[1].Value.ToString(), out y)) {
                             if (y < 0) {
+                                y = 0;
                                 tableDgv.Rows[i].Cells[1].Value = 0;
                             }
                             if (y > (decimal)MaxY) {
+                                y = MaxY;
                                 tableDgv.Rows[i].Cells[1].Value = MaxY;
                             }
                         }
@@ -1321,10 +1325,10 @@ namespace CurveTableObject {
             } else {
                 Db_Left_3 = 0;
             }
-            // With two lines, both must agree on the left deadband or it drops to 0.
+            // With two or three lines, all must agree on the left deadband or it drops to 0.
             if (NumberOfLines == 2 && Db_Left != Db_Left_2) {
                 Db_Left = 0;
-            } else if (NumberOfLines == 3 && Db_Left != Db_Left_2 && Db_Left_2 != Db_Left_3) {
+            } else if (NumberOfLines == 3 && (Db_Left != Db_Left_2 || Db_Left_2 != Db_Left_3)) {
                 Db_Left = 0;
             }
             // A flat start wider than 0.3 * MaxX is not taken as a deadband.
@@ -1376,7 +1380,7 @@ namespace CurveTableObject {
             }
             if (NumberOfLines == 2 && Db_Left != Db_Left_2) {
                 Db_Left = MaxX;
-            } else if (NumberOfLines == 3 && Db_Left != Db_Left_2 && Db_Left_2 != Db_Left_3) {
+            } else if (NumberOfLines == 3 && (Db_Left != Db_Left_2 || Db_Left_2 != Db_Left_3)) {
                 Db_Left = MaxX;
             }
             // A flat end starting below 0.7 * MaxX is not a deadband. With MaxX 100, (50, 100),
@@ -1735,10 +1739,10 @@ namespace CurveTableObject {
 
                     //Update all points
                     for (int j = 0; j < MaxPoints; j++) {
-                        if (ListPoints[j] == null) { break; }
-                        ListPoints[j].NeedUpdate = false;
-                        if (ListPoints[j].X == 0 && !ListPoints[j].IsEndpoint) { ListPoints[j] = new DrawPoint(0, ListPoints[j].Y, true, true, !UnlockZero, this); }
-                        if (ListPoints[j].X == MaxX && !ListPoints[j].IsEndpoint) { ListPoints[j] = new DrawPoint(MaxX, ListPoints[j].Y, true, true, false, this); }
+                        if (ListPoints2[j] == null) { break; }
+                        ListPoints2[j].NeedUpdate = false;
+                        if (ListPoints2[j].X == 0 && !ListPoints2[j].IsEndpoint) { ListPoints2[j] = new DrawPoint(0, ListPoints2[j].Y, true, true, !UnlockZero, this); }
+                        if (ListPoints2[j].X == MaxX && !ListPoints2[j].IsEndpoint) { ListPoints2[j] = new DrawPoint(MaxX, ListPoints2[j].Y, true, true, false, this); }
                     }
 
                     ListPoints = ListPoints2;

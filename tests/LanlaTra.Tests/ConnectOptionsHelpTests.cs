@@ -16,7 +16,7 @@ namespace LanlaTra.Tests
     {
         static readonly string[] Options = { "Lock_ThrottleCurves", "ShowLinTab", "ShowBMSDataTab" };
 
-        static ApplicationSettingsBase Settings()
+        internal static ApplicationSettingsBase Settings()
         {
             Type t = typeof(global::LanlaTra.LanlaTra).Assembly.GetType("LanlaTra.Properties.Settings");
             return (ApplicationSettingsBase)t.GetProperty("Default").GetValue(null);
