@@ -2809,7 +2809,7 @@ namespace LanlaTra
 				}
 				else if(Controllers[MonitorControllerNum].AllVars._Type == MachineType.BMS2)
 				{
-                    // BMS2 reads 18 fixed variables plus at most two 24-cell voltage blocks.
+                    // BMS2 reads 19 fixed variables plus at most two 24-cell voltage blocks.
                     Vars[] theVars = new Vars[100];
                     int theIndex = 0;
                     Array.Copy
@@ -2827,6 +2827,7 @@ namespace LanlaTra
                         Controllers[MonitorControllerNum].Bms2Vars.Keyswitch_Input ,
                         
                         Controllers[MonitorControllerNum].Bms2Vars.Battery_Current,
+                        Controllers[MonitorControllerNum].Bms2Vars.Motor_Controller_Current,
                         
                         Controllers[MonitorControllerNum].Bms2Vars.Cells_Min_Voltage,
                         Controllers[MonitorControllerNum].Bms2Vars.Cells_Max_Voltage,
@@ -2837,9 +2838,9 @@ namespace LanlaTra
                         Controllers[MonitorControllerNum].Bms2Vars.Highest_Pack_Temperature
                         },
                         theVars,
-                        18
+                        19
                     );
-                    theIndex = 18;
+                    theIndex = 19;
 
                     int cm_GetVars_Max = Mon_Total_Cells / 8;
                     if (Mon_Total_Cells % 24 > 0)

@@ -85,6 +85,25 @@ namespace LanlaTra.Tests
             }
         }
 
+        // The BMS2 monitor reads the current the motor controller reports with the rest, and
+        // shows it with its sign turned.
+        [Fact]
+        public void TheBms2MonitorShowsTheMotorControllerCurrentItReads()
+        {
+            var form = ConnectedForm.Open("BMS2");
+            try
+            {
+                uint address = ControllerForm.Controllers[0].Bms2Vars.Motor_Controller_Current.Address;
+                SimulatedController.Poke(Controller.BMS_Device.NONE, address, BitConverter.GetBytes(-12500));
+                Assert.True(form.ReadMonitorValues(false, false));
+                Assert.Equal("12.5A", ConnectedForm.Get<Label>(form, "MonBMS_MC_Batt_ILbl").Text);
+            }
+            finally
+            {
+                ConnectedForm.Close(form);
+            }
+        }
+
         // Logging writes a header (model and serial number, column titles) and a row for each
         // read, whose fields line up with the titles and hold the values shown.
         [Theory]
